@@ -9,7 +9,6 @@ using System.Xml.Xsl;
 using BeyondTVLibrary;
 using Melmetec.Classes;
 using MultiLineListBox = NishBox.MultiLineListBox;
-using TextBoxAutoSelect = NishBox.TextBoxAutoSelect;
 
 namespace BTV_Negociator
 {

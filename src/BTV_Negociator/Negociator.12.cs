@@ -7,7 +7,6 @@ using BeyondTVLibrary;
 using System.Windows.Forms;
 using System.Drawing;
 using LaMarvin.Windows.Forms;
-using CG.Fonts;
 using Melmetec.Classes;
 
 namespace BTV_Negociator

@@ -4,8 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BeyondTVLibrary;
-using MultiLineListBox;
-using LaMarvin.Windows.Forms.ColorPicker;
 
 namespace BTV_Negociator
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using MultiLineListBox;
 using BeyondTVLibrary;
 using System.Runtime.InteropServices;
 using Melmetec.Classes;

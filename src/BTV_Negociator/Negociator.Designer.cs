@@ -8,12 +8,10 @@ namespace BTV_Negociator
 
     using Microsoft.Win32;
 
-    using BTV_Mapper;
 
     using BeyondTVLibrary;
 
     using Melmetec.Classes;
-    using Melmetec.Forms;
 
 	public partial class Negociator : Form
     {
