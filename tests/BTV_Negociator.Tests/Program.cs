@@ -1,7 +1,10 @@
 namespace BTV_Negociator.Tests
 {
     using System;
+    using System.ComponentModel;
+    using System.Configuration;
     using System.IO;
+    using System.Linq;
     using System.Reflection;
     using System.Threading;
     using System.Windows.Forms;
@@ -24,13 +27,22 @@ namespace BTV_Negociator.Tests
             if (failure != null) throw new Exception(failure.Message, failure);
         }
 
-        /// <summary>The form after its start (Load, then the start timer's handler) on a copy of dataFile.</summary>
+        /// <summary>
+        /// The form after its start (Load, then the start timer's handler) on a copy of dataFile,
+        /// with the settings saved at their defaults and the given password.
+        /// </summary>
         public static Negociator Start(string password, string dataFile = "TestData.xml")
         {
             string copy = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            File.Copy(Folder + dataFile, copy);
+            File.Copy(Path.IsPathRooted(dataFile) ? dataFile : Folder + dataFile, copy);
             Environment.SetEnvironmentVariable("BTV_STANDIN_DATA", copy);
+            foreach (PropertyInfo setting in SettingsType.GetProperties().Where(p => p.IsDefined(typeof(DefaultSettingValueAttribute))))
+            {
+                string value = setting.GetCustomAttribute<DefaultSettingValueAttribute>().Value;
+                Setting(setting.Name, TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString(value));
+            }
             Setting("Password", password);
+            SettingsType.GetMethod("Save").Invoke(SettingsType.GetProperty("Default").GetValue(null), null);
             Negociator form = new Negociator(Folder);
             Get<object>(form, "objPara").GetType().GetProperty("TimeOut").SetValue(Get<object>(form, "objPara"), 50);
             form.Show();
@@ -40,11 +52,25 @@ namespace BTV_Negociator.Tests
             return form;
         }
 
+        /// <summary>The program's log list, one line a row.</summary>
+        public static string Log(Negociator form)
+        {
+            return string.Join("\n", Get<ListBox>(form, "lbLog").Items.Cast<object>());
+        }
+
+        /// <summary>A copy of the tests' data file with extra elements put into one of its sections.</summary>
+        public static string DataWith(string section, string elements)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.WriteAllText(file, File.ReadAllText(Folder + "TestData.xml").Replace("<" + section + ">", "<" + section + ">" + elements));
+            return file;
+        }
+
+        private static readonly Type SettingsType = typeof(Negociator).Assembly.GetType("BTV_Negociator.Properties.Settings");
+
         public static void Setting(string name, object value)
         {
-            Type settings = typeof(Negociator).Assembly.GetType("BTV_Negociator.Properties.Settings");
-            object instance = settings.GetProperty("Default").GetValue(null);
-            settings.GetProperty(name).SetValue(instance, value);
+            SettingsType.GetProperty(name).SetValue(SettingsType.GetProperty("Default").GetValue(null), value);
         }
 
         public static T Get<T>(object form, string name)

@@ -7,7 +7,7 @@ namespace Melmetec.Tools {
     /// InitiateSystemShutdown.
     /// </summary>
     public class InitiateSystemShutdown {
-        [DllImport("advapi32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
+        [DllImport("advapi32", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern bool InitiateSystemShutdownW(string machineName, string message, uint timeout, bool forceAppsClosed, bool rebootAfterShutdown);
 
         /// <summary>
