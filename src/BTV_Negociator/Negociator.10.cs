@@ -255,6 +255,7 @@ namespace BTV_Negociator
 		{
 			string strFile = objPara.Path + "BTV-Negociator-conflict.txt";
 			
+			ConflictExcBag = new SuperBag("Conflict");
 			if(File.Exists(strFile))
 			{
 				PropertyBagHelper myProp = new PropertyBagHelper();
@@ -615,10 +616,9 @@ namespace BTV_Negociator
 			{
 				if(ConflictsListView.Items.Count > 0 && ConflictsListView.SelectedItems.Count > 0)
 				{
-					// The second-to-last sub-item holds a row index into ConflictBag. One is added
-					// because ConflictBag is offset by one from that stored index.
+					// The second-to-last sub-item holds the row's index into ConflictBag.
 					int idx1 = Convert.ToInt32(ConflictsListView.SelectedItems[0].SubItems.Count) - 2;
-				    int idx2 = Convert.ToInt32(ConflictsListView.SelectedItems[0].SubItems[idx1].Text) + 1;
+				    int idx2 = Convert.ToInt32(ConflictsListView.SelectedItems[0].SubItems[idx1].Text);
 				    Fill_AltListView(ConflictBag[idx2]);
 				}
 				if(cbAutoSearch.Checked && !objState.Searching)

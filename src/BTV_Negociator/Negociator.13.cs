@@ -1086,7 +1086,7 @@ namespace BTV_Negociator
                     retry = false;
                     if (this.ConflictsListView.Items.Count == 0)
                     {
-                        return;
+                        break;
                     }
                     foreach (PropertyBagHelper conflict in this.ConflictBag)
                     {
@@ -1106,7 +1106,7 @@ namespace BTV_Negociator
                     }
                     if (this.ConflictsListView.Items.Count == 0)
                     {
-                        return;
+                        break;
                     }
                     // Blue entries are removed one at a time; each removal refreshes ConflictBag,
                     // so the loop breaks and scans again.
@@ -1126,7 +1126,7 @@ namespace BTV_Negociator
                         }
                         if (this.ConflictsListView.Items.Count == 0)
                         {
-                            return;
+                            break;
                         }
                     }
                     while (changed);

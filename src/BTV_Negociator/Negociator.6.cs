@@ -238,11 +238,12 @@ namespace BTV_Negociator
 		#region ListBox_Fill_Clear
 		private void myClear(string myCondition)
 		{
-			// "Rejected" clears the rejected, blocked, conflict and alternative views and resets
-			// the early warning. "Upcoming" clears the upcoming and duplicate views. Any other
-			// value does nothing.
+			// "Rejected" clears the rejected, blocked, conflict and alternative views with the
+			// ConflictBag behind the conflict rows, and resets the early warning. "Upcoming" clears
+			// the upcoming and duplicate views. Any other value does nothing.
 			if (myCondition == "Rejected")
 			{
+				ConflictBag = new SuperBag("Conflict");
 				AlternativesListView.Items.Clear();
 				BlockedListView.Items.Clear();
 				ConflictsListView.Items.Clear();

@@ -28,10 +28,11 @@ namespace BTV_Negociator.Tests
         }
 
         /// <summary>
-        /// The form after its start (Load, then the start timer's handler) on a copy of dataFile,
-        /// with the settings saved at their defaults and the given password.
+        /// The form after its start (Load, then the start timer's handler) on a copy of dataFile, in a
+        /// folder of its own, with the settings saved at their defaults, the given password and the
+        /// given (name, value) setting pairs.
         /// </summary>
-        public static Negociator Start(string password, string dataFile = "TestData.xml")
+        public static Negociator Start(string password, string dataFile = "TestData.xml", params object[] settingPairs)
         {
             string copy = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             File.Copy(Path.IsPathRooted(dataFile) ? dataFile : Folder + dataFile, copy);
@@ -42,14 +43,39 @@ namespace BTV_Negociator.Tests
                 Setting(setting.Name, TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString(value));
             }
             Setting("Password", password);
+            for (int i = 0; i < settingPairs.Length; i += 2) Setting((string)settingPairs[i], settingPairs[i + 1]);
             SettingsType.GetMethod("Save").Invoke(SettingsType.GetProperty("Default").GetValue(null), null);
-            Negociator form = new Negociator(Folder);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + "/";
+            Directory.CreateDirectory(path);
+            File.Copy(Folder + "English.txt", path + "English.txt");
+            Negociator form = new Negociator(path);
             Get<object>(form, "objPara").GetType().GetProperty("TimeOut").SetValue(Get<object>(form, "objPara"), 50);
             form.Show();
             Call(form, "Negociator_Load", null, EventArgs.Empty);
             Get<System.Timers.Timer>(form, "launchNego").Stop();
             Call(form, "launchNego_Elapsed", null, null);
             return form;
+        }
+
+        /// <summary>Brings a list forward, gives it the focus and selects one of its rows, as a click does.</summary>
+        public static ListView Select(Negociator form, string list, int row)
+        {
+            ListView view = Get<ListView>(form, list);
+            for (Control control = view; control != null; control = control.Parent)
+            {
+                if (control is TabPage) ((TabControl)control.Parent).SelectedTab = (TabPage)control;
+            }
+            view.Focus();
+            view.SelectedItems.Clear();
+            view.Items[row].Selected = true;
+            Application.DoEvents();
+            return view;
+        }
+
+        /// <summary>The text of one column of every row of a list.</summary>
+        public static string[] Column(Negociator form, string list, int column)
+        {
+            return Get<ListView>(form, list).Items.Cast<ListViewItem>().Select(i => i.SubItems.Count > column ? i.SubItems[column].Text : "").ToArray();
         }
 
         /// <summary>The program's log list, one line a row.</summary>
