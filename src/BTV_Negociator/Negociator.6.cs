@@ -299,11 +299,15 @@ namespace BTV_Negociator
 					tabControlMain.SelectedTab = tabJobs;
 				}
 			}
+			// The pages shown above stay on top of the selected ones under Mono, whose tab controls
+			// hide only the page they leave, so every page but the selected one is hidden again.
+			foreach (TabControl tabs in new TabControl[] { tabControlMain, tabControlConfig, tabControlExpert, tabControlSearch, tabControlBrowser })
+				foreach (TabPage page in tabs.TabPages) if (page != tabs.SelectedTab) page.Hide();
 			// Reading is only cleared after autoFill, so control events raised while filling do
-			// not save settings. The form is enabled again only at this point.
+			// not save settings. The tabs are enabled again only at this point.
 			setAutoRecSearch(cbAutoRecSearch.Checked);
 			objState.Reading = false;
-			Enabled = true;
+			tabControlMain.Enabled = true;
 
 			DecreaseWait();
 		}
@@ -314,8 +318,9 @@ namespace BTV_Negociator
 			ResizeRedraw = true;
 			myLog("Starting BTV-Negociator version 3.65");
 			UpdateConfig();
-			// The form stays disabled until launchNego runs Negociator_Init.
-			Enabled = false;
+			// The tabs stay disabled until launchNego runs Negociator_Init. They, not the form, are
+			// disabled: under Mono a form disabled while it loads takes no mouse clicks afterwards.
+			tabControlMain.Enabled = false;
 			launchNego.Start();
 		}
 		#endregion Initialization

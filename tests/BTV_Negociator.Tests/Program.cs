@@ -51,7 +51,6 @@ namespace BTV_Negociator.Tests
             Negociator form = new Negociator(path);
             Get<object>(form, "objPara").GetType().GetProperty("TimeOut").SetValue(Get<object>(form, "objPara"), 50);
             form.Show();
-            Call(form, "Negociator_Load", null, EventArgs.Empty);
             Get<System.Timers.Timer>(form, "launchNego").Stop();
             Call(form, "launchNego_Elapsed", null, null);
             return form;
