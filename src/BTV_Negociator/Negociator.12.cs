@@ -388,8 +388,12 @@ namespace BTV_Negociator
 						miRecFirstRun.Visible = false;
 						miRecOnce.Visible = false;
 						miRecRemove.Visible = false;
+						cmRecordings.Show(this, new System.Drawing.Point(e.X, e.Y));
 						return;
 					}
+					miChangePriority.Visible = true;
+					miMassRecord.Visible = true;
+					miRecRemove.Visible = true;
 					// Any-channel recording needs server version 4.20 or later.
 					miRecAnyChannel.Visible = objPara.VersionBTV >= 4.20F;
 					miRecAlways.Visible = true;
@@ -601,8 +605,8 @@ namespace BTV_Negociator
 		private void miAddToRecent(object sender, System.EventArgs e)
 		{
 			ListView focus =focusedListView();
-			// Nothing is added when every item is selected.
-			if (focus.SelectedItems.Count == focus.Items.Count)
+			// Nothing is added when no item is selected.
+			if (focus.SelectedItems.Count == 0)
 			{
 				return;
 			}

@@ -22,8 +22,7 @@ namespace BTV_Negociator
         {
             BTVLibrary library = new BTVLibrary(this.objPara.HostName, this.objPara.Port);
             ListView lv = this.focusedListView();
-            // Also returns when the list is empty, since 0 equals 0.
-            if (lv.SelectedItems.Count == lv.Items.Count)
+            if (lv.SelectedItems.Count == 0)
             {
                 return;
             }
@@ -65,7 +64,7 @@ namespace BTV_Negociator
         {
             BTVLibrary library = new BTVLibrary(this.objPara.HostName, this.objPara.Port);
             ListView lv = this.focusedListView();
-            if (lv.SelectedItems.Count == lv.Items.Count)
+            if (lv.SelectedItems.Count == 0)
             {
                 return;
             }
@@ -192,12 +191,12 @@ namespace BTV_Negociator
 
         private void miMassRecord_Click(object sender, EventArgs e)
         {
-            this.AddWait();
             ListView lv = this.focusedListView();
             if (lv.SelectedItems.Count == 0)
             {
                 return;
             }
+            this.AddWait();
             // The created helper is never stored.
             new PropertyBagHelper();
             int pos = 0;
