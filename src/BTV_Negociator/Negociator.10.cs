@@ -733,6 +733,19 @@ namespace BTV_Negociator
 		
 		void rb_CheckedChanged(object sender, System.EventArgs e)
 		{
+			// A frequency button's name gives its search (rbAdv, rbChannel, rbKey, rbTitle) and
+			// its value (Once, Always, FirstRun, Never), which setAdvancedSearch and the others
+			// read back at the next start.
+			RadioButton button = sender as RadioButton;
+			if(button != null && button.Checked)
+			{
+				string name = button.Name;
+				string frequency = name.EndsWith("Once") ? "Once" : name.EndsWith("Always") ? "Always" : name.EndsWith("FirstRun") ? "FirstRun" : "Never";
+				if(name.StartsWith("rbAdv")) Settings.Default.SearchAdvanced = frequency;
+				else if(name.StartsWith("rbChannel")) Settings.Default.SearchChannel = frequency;
+				else if(name.StartsWith("rbKey")) Settings.Default.SearchKeyword = frequency;
+				else if(name.StartsWith("rbTitle")) Settings.Default.SearchTitle = frequency;
+			}
 			if(!objState.Reading) Settings.Default.Save();
 		}
 

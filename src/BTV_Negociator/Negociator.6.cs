@@ -362,6 +362,9 @@ namespace BTV_Negociator
 				objPara.Password = Properties.Settings.Default.Password;
 				objPara.Port = Convert.ToInt32(Settings.Default.Port);
 				objPara.HostName = Settings.Default.HostName;
+				objPara.MaxSearch = Convert.ToInt32(Settings.Default.MaxSearch);
+				objPara.LaunchDelay = Convert.ToInt32(Settings.Default.LaunchDelay);
+				objPara.RefreshTimer = Settings.Default.Refresh;
 				Size = Settings.Default.Size;
 			}
 		}
@@ -424,6 +427,7 @@ namespace BTV_Negociator
 		private void ColorChanged(object sender, EventArgs e)
 		{
 			tabConfiguration.BackColor = Background.Color;
+			Settings.Default.BackColor = Utils.ColorToText(Background.Color);
 			if (!objState.Reading)
 			{
 				Settings.Default.Save();
@@ -433,6 +437,7 @@ namespace BTV_Negociator
 		private void ColorChangedList(object sender, EventArgs e)
 		{
 			BlockedListView.BackColor = listBackground.Color;
+			Settings.Default.ListBackColor = Utils.ColorToText(listBackground.Color);
 			if (!objState.Reading)
 			{
 				Settings.Default.Save();
@@ -442,6 +447,7 @@ namespace BTV_Negociator
 		private void ColorChangedFont(object sender, EventArgs e)
 		{
 			tabConfiguration.ForeColor = colorFont.Color;
+			Settings.Default.FontColor = Utils.ColorToText(colorFont.Color);
 			if (!objState.Reading)
 			{
 				Settings.Default.Save();
@@ -460,6 +466,7 @@ namespace BTV_Negociator
 			else
 			{
 				BlockedListView.ForeColor = colorFontList.Color;
+				Settings.Default.ListFontColor = Utils.ColorToText(colorFontList.Color);
 			}
 			if (!objState.Reading)
 			{
@@ -472,6 +479,7 @@ namespace BTV_Negociator
 			Font Family = tabConfiguration.Font;
 			lblFontColors.Font = Utils.changeFontBold(m_fontCombo, tabConfiguration.Font);
 			tabConfiguration.Font = Utils.changeFont(m_fontCombo, tabConfiguration.Font);
+			Settings.Default.Font = tabConfiguration.Font.Name;
 			// Settings are saved only when the font actually changed and the form is not loading.
 			if (tabConfiguration.Font != Family)
 			{
@@ -484,6 +492,7 @@ namespace BTV_Negociator
 		{
 			Font Family = BlockedListView.Font;
 			BlockedListView.Font = Utils.changeFont(m_fontListCombo, BlockedListView.Font);
+			Settings.Default.ListFont = BlockedListView.Font.Name;
 			if (BlockedListView.Font != Family)
 			{
 				if (!objState.Reading)
@@ -497,6 +506,7 @@ namespace BTV_Negociator
 			tabConfiguration.Font = new Font(tabConfiguration.Font.Name, Convert.ToSingle(numUpDownFont.Value), tabConfiguration.Font.Style);
 			// The header label is kept 1.5 points larger than the tab font.
 			lblFontColors.Font = new Font(lblFontColors.Font.Name, Convert.ToSingle(numUpDownFont.Value) + 1.5f, lblFontColors.Font.Style);
+			Settings.Default.FontSize = numUpDownFont.Value.ToString();
 			if (!objState.Reading)
 			{
 				Settings.Default.Save();
@@ -506,6 +516,7 @@ namespace BTV_Negociator
 		private void numUpDownList_ValueChanged(object sender, EventArgs e)
 		{
 			BlockedListView.Font = new Font(BlockedListView.Font.Name, Convert.ToSingle(numUpDownList.Value), BlockedListView.Font.Style);
+			Settings.Default.ListFontSize = numUpDownList.Value.ToString();
 			colResizeAll();
 			if (!objState.Reading)
 			{
@@ -542,6 +553,7 @@ namespace BTV_Negociator
 		#region Combo_Boxes
 		private void cbDailyUpdate_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			Settings.Default.DailyUpdateTime = cbDailyUpdate.SelectedIndex;
 			if (!objState.Reading)
 			{
 				Settings.Default.Save();

@@ -394,6 +394,8 @@ namespace BTV_Negociator
                 Properties.Settings.Default.LaunchMinimized = intMinHide;
                 Properties.Settings.Default.MaxSearch = MaxSearch.ToString();
                 objPara.HostName = strServer;
+                objPara.MaxSearch = MaxSearch;
+                objPara.LaunchDelay = LaunchDelay;
                 objPara.Port = intPort;
                 objPara.Password = strPassword;
                 // The language file is reloaded only when the language actually changed.

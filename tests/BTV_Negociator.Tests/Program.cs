@@ -48,6 +48,20 @@ namespace BTV_Negociator.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + "/";
             Directory.CreateDirectory(path);
             File.Copy(Folder + "English.txt", path + "English.txt");
+            return Open(path);
+        }
+
+        /// <summary>Closes the form, which saves its settings, and starts the program again on the same folder and server.</summary>
+        public static Negociator Restart(Negociator form)
+        {
+            object parameters = Get<object>(form, "objPara");
+            string path = (string)parameters.GetType().GetProperty("Path").GetValue(parameters);
+            form.Close();
+            return Open(path);
+        }
+
+        private static Negociator Open(string path)
+        {
             Negociator form = new Negociator(path);
             Get<object>(form, "objPara").GetType().GetProperty("TimeOut").SetValue(Get<object>(form, "objPara"), 50);
             form.Show();
@@ -59,16 +73,30 @@ namespace BTV_Negociator.Tests
         /// <summary>Brings a list forward, gives it the focus and selects one of its rows, as a click does.</summary>
         public static ListView Select(Negociator form, string list, int row)
         {
-            ListView view = Get<ListView>(form, list);
-            for (Control control = view; control != null; control = control.Parent)
-            {
-                if (control is TabPage) ((TabControl)control.Parent).SelectedTab = (TabPage)control;
-            }
-            view.Focus();
+            ListView view = Forward<ListView>(form, list);
             view.SelectedItems.Clear();
             view.Items[row].Selected = true;
             Application.DoEvents();
             return view;
+        }
+
+        /// <summary>Brings a control's tab pages forward and gives it the focus.</summary>
+        public static T Forward<T>(Negociator form, string name) where T : Control
+        {
+            T target = Get<T>(form, name);
+            for (Control control = target; control != null; control = control.Parent)
+            {
+                if (control is TabPage) ((TabControl)control.Parent).SelectedTab = (TabPage)control;
+            }
+            target.Focus();
+            return target;
+        }
+
+        /// <summary>Presses a button as a click does: its tab forward, the focus on it.</summary>
+        public static void Press(Negociator form, string button)
+        {
+            Forward<Button>(form, button).PerformClick();
+            Application.DoEvents();
         }
 
         /// <summary>The text of one column of every row of a list.</summary>

@@ -1,0 +1,76 @@
+namespace BTV_Negociator.Tests
+{
+    using System.Drawing;
+    using System.Linq;
+    using System.Windows.Forms;
+    using LaMarvin.Windows.Forms;
+    using Xunit;
+
+    /// <summary>J1, J6 and J16: settings that act and last from one start to the next.</summary>
+    public class SettingsTests
+    {
+        private static object Parameter(Negociator form, string name)
+        {
+            object parameters = Program.Get<object>(form, "objPara");
+            return parameters.GetType().GetProperty(name).GetValue(parameters);
+        }
+
+        [Fact]
+        public void J16_AColourAFontSizeAndTheDailyUpdateTimeLastAcrossARestart()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret");
+                Program.Get<ColorPicker>(form, "Background").Color = Color.Gold;
+                Program.Get<NumericUpDown>(form, "numUpDownList").Value = 10;
+                Program.Get<ComboBox>(form, "cbDailyUpdate").SelectedIndex = 5;
+                form = Program.Restart(form);
+                Assert.Equal(5, Program.Get<ComboBox>(form, "cbDailyUpdate").SelectedIndex);
+                Assert.Equal(Color.Gold.ToArgb(), Program.Get<TabPage>(form, "tabConfiguration").BackColor.ToArgb());
+                Assert.Equal(10f, Program.Get<ListView>(form, "BlockedListView").Font.Size);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void J1_MaxSearchAndRefreshSetInParametersActAfterARestart()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret");
+                Program.Get<TextBox>(form, "tbMaxSearch").Text = "20";
+                Program.Get<TextBox>(form, "confRefresh").Text = "2";
+                Program.Press(form, "btnApply");
+                form = Program.Restart(form);
+                Assert.Equal(20, Parameter(form, "MaxSearch"));
+                Assert.Equal("2", Parameter(form, "RefreshTimer"));
+                Assert.Equal(7200000d, Program.Get<System.Timers.Timer>(form, "myTimer").Interval);
+
+                Program.Get<TextBox>(form, "confPort").Text = "9999";
+                Program.Press(form, "btnApply");
+                Assert.False((bool)Parameter(form, "Connected"));
+                Assert.Contains("Failed to connect", Program.Log(form));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void J6_AutoRecordOnceMakesAJobOfASavedSearchResult()
+        {
+            Program.Sta(() =>
+            {
+                string data = Program.DataWith("Airings", "<A ch=\"2000000000000003\" id=\"SH7200720000\" at=\"4 23:00\" min=\"60\" title=\"Night Owls\"/>");
+                Negociator form = Program.Start("secret", data, "ExpertMode", true);
+                Program.Get<RadioButton>(form, "rbKeyOnce").Checked = true;
+                Program.Get<TextBox>(form, "tbSearchByKeyword").Text = "owls";
+                Program.Press(form, "btnAddSearchByKeyword");
+                Program.Get<CheckBox>(form, "cbAutoRecSearch").Checked = true;
+                Program.Call(form, "autoFill");
+                Assert.Contains("Night Owls", Program.Column(form, "RecordingsListView", 0));
+                form = Program.Restart(form);
+                Assert.True(Program.Get<RadioButton>(form, "rbKeyOnce").Checked);
+                form.Close();
+            });
+        }
+    }
+}
