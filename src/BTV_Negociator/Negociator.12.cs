@@ -779,7 +779,9 @@ namespace BTV_Negociator
 		}
 		private void miCopyInfo(object sender, System.EventArgs e)
 		{
-			tempBag = focusedBagHelper();
+			// A search or channel tree gives its selected node's bag, a list its selected row's.
+			TreeView tree = focusedTreeView();
+			tempBag = (tree == null) ? focusedBagHelper() : focusedBag()[Utils.locateIndex(tree.SelectedNode)];
 		}
 		private void miDelChannel_Click(object sender, System.EventArgs e)
 		{

@@ -1234,12 +1234,11 @@ namespace BTV_Negociator
                 mySearch.Search = Utils.Capitalize(TmpText[0].Trim());
                 mySearch[0] = Utils.Capitalize(TmpText[1].Trim());
 
-                // Rank returns -1 when no episode search has this title. GenericID is read before
-                // that check, so the bag is indexed with -1 here.
+                // Rank returns -1 when no episode search has this title.
                 int existingKeyword = EpisodeBag.Rank(mySearch.Search, "Search");
-                mySearch.GenericID = EpisodeBag[existingKeyword]["GenericID"];
                 if (existingKeyword != -1)
                 {
+                    mySearch.GenericID = EpisodeBag[existingKeyword]["GenericID"];
                     // A NumberOfExclude of "1" means no title is excluded yet; the first excluded
                     // title replaces Excluded, and later ones are appended after a comma.
                     if (EpisodeBag[existingKeyword]["NumberOfExclude"] != "1")

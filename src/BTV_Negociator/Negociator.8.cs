@@ -523,6 +523,7 @@ namespace BTV_Negociator
 				ListViewItem lvi = new ListViewItem();
 				lvi.Text = objProbaga["Channel"];
 				lvi.SubItems.Add(objProbaga["StationName"]);
+				lvi.SubItems.Add(objProbaga["UniqueChannelID"]);
 				FavoriteListView.Items.Add(lvi);
 				Utils.colResize(FavoriteListView);
 				// make sure we keep the sorting order

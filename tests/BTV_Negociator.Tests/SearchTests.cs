@@ -1,0 +1,83 @@
+namespace BTV_Negociator.Tests
+{
+    using System.Linq;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>J5, J10 and J11: guide searches, favourite channels and the channel browser.</summary>
+    public class SearchTests
+    {
+        private const string NightOwls = "<A ch=\"2000000000000003\" id=\"SH7200720000\" at=\"4 23:00\" min=\"60\" title=\"Night Owls\"/>";
+
+        private static string[] Nodes(Negociator form, string tree)
+        {
+            return Program.Get<TreeView>(form, tree).Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Select(n => n.Text).ToArray();
+        }
+
+        [Fact]
+        public void J5_ATitleSearchListsTheProgrammeAndRecordsItFromItsTree()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret", Program.DataWith("Airings", NightOwls));
+                Program.Press(form, "btnAddSearchByTitle");
+                Assert.Empty(Nodes(form, "tvTitle"));
+
+                Program.Get<TextBox>(form, "tbSearchByTitle").Text = "night";
+                Program.Press(form, "btnAddSearchByTitle");
+                Assert.Contains(Nodes(form, "tvTitle"), n => n.Contains("Night Owls"));
+
+                TreeView tree = Program.Forward<TreeView>(form, "tvTitle");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Program.Get<MenuItem>(form, "miSearchRecAlways").PerformClick();
+                Assert.Contains("Night Owls", Program.Column(form, "RecordingsListView", 0));
+
+                Program.Get<MenuItem>(form, "miSearchCopyInfo").PerformClick();
+                Assert.Equal("Night Owls", Program.Get<BeyondTVLibrary.PropertyBagHelper>(form, "tempBag")["Title"]);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void AnEpisodeSearchForATitleWithoutOneIsRefused()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret");
+                Program.Get<TextBox>(form, "tbSearchByEpisode").Text = "Garden Hour: Roses";
+                Program.Press(form, "btnAddSearchByEpisode");
+                Assert.Equal("", Program.Get<TextBox>(form, "tbSearchByEpisode").Text);
+                Assert.Empty(Nodes(form, "tvEpisode"));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void J10_AFavouriteChannelLastsAcrossARestart()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret", "TestData.xml", "ExpertMode", true);
+                Program.Forward<ComboBox>(form, "cbFavorite").SelectedIndex = 1;
+                Program.Press(form, "btnAddFavorite");
+                Assert.Equal(new[] { "7" }, Program.Column(form, "FavoriteListView", 0));
+                form = Program.Restart(form);
+                Assert.Equal(new[] { "Bravo" }, Program.Column(form, "FavoriteListView", 1));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void J11_TheChannelBrowserListsAChannelsComingProgrammes()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret");
+                Program.Forward<ComboBox>(form, "cbChannel").SelectedIndex = 1;
+                Program.Press(form, "btnSearchChannel");
+                Assert.Equal(new[] { "Iron Coast", "Quiz Night", "Quiz Night", "Iron Coast" }, Program.Column(form, "ChannelBrowserListView", 2));
+                form.Close();
+            });
+        }
+    }
+}
