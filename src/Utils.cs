@@ -2044,8 +2044,8 @@ public class Utils
         // Get right path
         // HKEY_CURRENT_USER\SOFTWARE\Microsoft\Windows\CurrentVersion\Run
 
-        // Check if the key exists
-        Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+        // Open the key, made first where it does not exist yet (as under Mono)
+        Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
 
         // If rk is null then we can't write the key
         if (rk != null)
