@@ -42,6 +42,21 @@ namespace BTV_Negociator.Tests
                 Assert.Equal(new[] { "Garden Hour", "Iron Coast", "Quiz Night", "Garden Hour" }, Program.Column(form, "RecordingsListView", 0));
                 Assert.Equal(new[] { "Seeds" }, Program.Column(form, "LibraryListView", 3));
                 Assert.Same(Program.Get<TabPage>(form, "tabRejected"), Program.Get<TabControl>(form, "tabControlMain").SelectedTab);
+
+                // A column click sorts on that column, a second one reverses; the date column sorts by time.
+                Program.Forward<ListView>(form, "RejectedListView");
+                Program.Call(form, "Column_Click", null, new ColumnClickEventArgs(3));
+                Assert.Equal(new[] { "", "Final", "Semi" }, Program.Column(form, "RejectedListView", 3));
+                Program.Call(form, "Column_Click", null, new ColumnClickEventArgs(3));
+                Assert.Equal(new[] { "Semi", "Final", "" }, Program.Column(form, "RejectedListView", 3));
+                Program.Call(form, "Column_Click", null, new ColumnClickEventArgs(0));
+                Assert.Equal(new[] { "Iron Coast", "Quiz Night", "Quiz Night" }, Program.Column(form, "RejectedListView", 2));
+                Program.Call(form, "Column_Click", null, new ColumnClickEventArgs(0));
+                Assert.Equal(new[] { "Semi", "Final", "" }, Program.Column(form, "RejectedListView", 3));
+
+                // A ticked Filters box hides its reason in All rejected.
+                Program.Get<CheckBox>(form, "cbRecRecently").Checked = true;
+                Assert.DoesNotContain("Recorded recently", Program.Column(form, "RejectedListView", 4));
                 form.Close();
             });
         }
