@@ -38,10 +38,10 @@ namespace LaMarvin.Windows.Forms
             get { return color; }
             set
             {
-                if (color == value) return;
-                color = value;
                 string name = value.IsNamedColor ? value.Name : ColorTranslator.ToHtml(value);
                 if (Text != name) Text = name;
+                if (color == value) return;
+                color = value;
                 ColorChanged?.Invoke(this, EventArgs.Empty);
             }
         }
