@@ -23,13 +23,11 @@ namespace BTV_Negociator
                 box.MinimizeBox = false;
                 box.MaximizeBox = false;
                 box.ShowInTaskbar = false;
-                box.AutoSize = true;
-                box.AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 box.Padding = new Padding(12);
+                Size needed = TextRenderer.MeasureText(text, box.Font, new Size(400, 0), TextFormatFlags.WordBreak);
+                box.ClientSize = new Size(424, Math.Min(needed.Height, 400) + 64);
                 message.Text = text;
-                message.AutoSize = true;
-                message.MaximumSize = new Size(480, 0);
-                message.Dock = DockStyle.Top;
+                message.Dock = DockStyle.Fill;
                 ok.Text = "OK";
                 ok.DialogResult = DialogResult.OK;
                 ok.Dock = DockStyle.Bottom;
