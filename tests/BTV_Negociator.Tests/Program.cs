@@ -54,8 +54,7 @@ namespace BTV_Negociator.Tests
         /// <summary>Closes the form, which saves its settings, and starts the program again on the same folder and server.</summary>
         public static Negociator Restart(Negociator form)
         {
-            object parameters = Get<object>(form, "objPara");
-            string path = (string)parameters.GetType().GetProperty("Path").GetValue(parameters);
+            string path = Get<Melmetec.Classes.ClassParameters>(form, "objPara").Path;
             form.Close();
             return Open(path);
         }
@@ -63,7 +62,7 @@ namespace BTV_Negociator.Tests
         private static Negociator Open(string path)
         {
             Negociator form = new Negociator(path);
-            Get<object>(form, "objPara").GetType().GetProperty("TimeOut").SetValue(Get<object>(form, "objPara"), 50);
+            Get<Melmetec.Classes.ClassParameters>(form, "objPara").TimeOut = 50;
             form.Show();
             Get<System.Timers.Timer>(form, "launchNego").Stop();
             Call(form, "launchNego_Elapsed", null, null);

@@ -10,12 +10,6 @@ namespace BTV_Negociator.Tests
     /// <summary>J13, J14 and J19 to J21: tuner tab, server settings, language, legacy import, server log.</summary>
     public class ServerTests
     {
-        private static string Folder(Negociator form)
-        {
-            object parameters = Program.Get<object>(form, "objPara");
-            return (string)parameters.GetType().GetProperty("Path").GetValue(parameters);
-        }
-
         [Fact]
         public void J13_TheTunerTabShowsTheSessionsProgrammeAndChangesItsChannel()
         {
@@ -73,7 +67,7 @@ namespace BTV_Negociator.Tests
             Program.Sta(() =>
             {
                 Negociator form = Program.Start("wrong");
-                string folder = Folder(form);
+                string folder = Program.Get<Melmetec.Classes.ClassParameters>(form, "objPara").Path;
                 File.WriteAllText(folder + "BTV-Negociator.ini", "HostName=localhost\r\nPort=8129\r\nPassword=secret\r\nLanguage=English\r\nLaunchDelay=0\r\n");
                 File.WriteAllText(folder + "BTV-Negociator.ctl", "expertmode=true\r\nshowepnumber=true\r\n");
                 form = Program.Restart(form);

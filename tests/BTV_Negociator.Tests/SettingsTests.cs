@@ -4,17 +4,12 @@ namespace BTV_Negociator.Tests
     using System.Linq;
     using System.Windows.Forms;
     using LaMarvin.Windows.Forms;
+    using Melmetec.Classes;
     using Xunit;
 
     /// <summary>J1, J6 and J16: settings that act and last from one start to the next.</summary>
     public class SettingsTests
     {
-        private static object Parameter(Negociator form, string name)
-        {
-            object parameters = Program.Get<object>(form, "objPara");
-            return parameters.GetType().GetProperty(name).GetValue(parameters);
-        }
-
         [Fact]
         public void J16_AColourAFontSizeAndTheDailyUpdateTimeLastAcrossARestart()
         {
@@ -42,13 +37,13 @@ namespace BTV_Negociator.Tests
                 Program.Get<TextBox>(form, "confRefresh").Text = "2";
                 Program.Press(form, "btnApply");
                 form = Program.Restart(form);
-                Assert.Equal(20, Parameter(form, "MaxSearch"));
-                Assert.Equal("2", Parameter(form, "RefreshTimer"));
+                Assert.Equal(20, Program.Get<ClassParameters>(form, "objPara").MaxSearch);
+                Assert.Equal("2", Program.Get<ClassParameters>(form, "objPara").RefreshTimer);
                 Assert.Equal(7200000d, Program.Get<System.Timers.Timer>(form, "myTimer").Interval);
 
                 Program.Get<TextBox>(form, "confPort").Text = "9999";
                 Program.Press(form, "btnApply");
-                Assert.False((bool)Parameter(form, "Connected"));
+                Assert.False(Program.Get<ClassParameters>(form, "objPara").Connected);
                 Assert.Contains("Failed to connect", Program.Log(form));
                 form.Close();
             });

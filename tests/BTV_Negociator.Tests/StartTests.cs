@@ -12,7 +12,7 @@ namespace BTV_Negociator.Tests
             Program.Sta(() =>
             {
                 Negociator form = Program.Start("wrong");
-                Assert.False((bool)Program.Get<object>(form, "objPara").GetType().GetProperty("Connected").GetValue(Program.Get<object>(form, "objPara")));
+                Assert.False(Program.Get<Melmetec.Classes.ClassParameters>(form, "objPara").Connected);
                 Assert.Same(Program.Get<TabPage>(form, "tabConfiguration"), Program.Get<TabControl>(form, "tabControlMain").SelectedTab);
                 Assert.Same(Program.Get<TabPage>(form, "tabParameters"), Program.Get<TabControl>(form, "tabControlConfig").SelectedTab);
                 Assert.Empty(Program.Column(form, "RecordingsListView", 0));
