@@ -261,13 +261,19 @@ namespace BeyondTVLibrary
                 && (pinned == "" || string.Equals(pinned.Trim('{', '}'), tuners[tuner].Guid.Trim('{', '}'), StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>Whether some tuner (the pinned one, if any) receives the channel.</summary>
+        private bool Receivable(string channel, string pinned)
+        {
+            return Enumerable.Range(0, tuners.Count).Any(t => Receives(t, channel, pinned));
+        }
+
         private string Filter(Airing airing, PropertyBagHelper job)
         {
             PropertyBagHelper identity = airing.Bag;
             if (blocked.Any(e => SameIdentity(e, identity))) return "BlockedByUser";
             if (airing.SystemBlock) return "BlockedBySystem";
             if (airing.Failed) return "RecordingFailed";
-            if (!Enumerable.Range(0, tuners.Count).Any(t => Receives(t, airing.Channel, job["RequestedVideoDeviceGuid"]))) return "ChannelUnavailable";
+            if (!Receivable(airing.Channel, job["RequestedVideoDeviceGuid"])) return "ChannelUnavailable";
             if (airing.EPGID != "" && recent.Any(e => SameEpisode(e["EPGID"], airing.EPGID))) return "RecordedRecently";
             if (job["EPGRepeat"] == "FIRSTRUN" && !IsFirstRun(airing)) return "NotFirstRun";
             return "";
@@ -319,7 +325,7 @@ namespace BeyondTVLibrary
                     owner["Rules"] = "EPG";
                 }
                 int tuner = FreeTuner(upcoming, airing, owner["RequestedVideoDeviceGuid"]);
-                if (!Enumerable.Range(0, tuners.Count).Any(t => Receives(t, airing.Channel, owner["RequestedVideoDeviceGuid"]))) reject(airing, owner, "ChannelUnavailable");
+                if (!Receivable(airing.Channel, owner["RequestedVideoDeviceGuid"])) reject(airing, owner, "ChannelUnavailable");
                 else if (tuner < 0) reject(airing, owner, "Conflict");
                 else upcoming.Add(new ScheduleItem { Airing = airing, Owner = owner, Tuner = tuner });
             }

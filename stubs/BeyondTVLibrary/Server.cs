@@ -9,6 +9,7 @@ namespace BeyondTVLibrary
     using System.IO;
     using System.Linq;
     using System.Net;
+    using System.Security;
     using System.Text;
     using System.Xml;
 
@@ -501,12 +502,7 @@ namespace BeyondTVLibrary
 
         private static string Property(string name, string value)
         {
-            return "<Property><Name>" + SecurityElementEscape(name) + "</Name><Value>" + SecurityElementEscape(value) + "</Value></Property>";
-        }
-
-        private static string SecurityElementEscape(string text)
-        {
-            return System.Security.SecurityElement.Escape(text ?? "");
+            return "<Property><Name>" + SecurityElement.Escape(name) + "</Name><Value>" + SecurityElement.Escape(value ?? "") + "</Value></Property>";
         }
 
         #endregion

@@ -33,9 +33,8 @@ namespace BTV_Negociator.Tests
         {
             Program.Sta(() =>
             {
-                string soon = Program.DataWith("Airings", "<A ch=\"2000000000000003\" id=\"SH7100710000\" at=\"now+5\" min=\"30\" title=\"Soon\"/>");
-                System.IO.File.WriteAllText(soon, System.IO.File.ReadAllText(soon).Replace("<Jobs>",
-                    "<Jobs><Job guid=\"22222222-2222-4222-8222-000000000009\" rules=\"EPG\" repeat=\"ONCE\" id=\"SH7100710000\" ch=\"2000000000000003\"/>"));
+                string soon = Program.DataWith("Airings", "<A ch=\"2000000000000003\" id=\"SH7100710000\" at=\"now+5\" min=\"30\" title=\"Soon\"/>",
+                    "Jobs", "<Job guid=\"22222222-2222-4222-8222-000000000009\" rules=\"EPG\" repeat=\"ONCE\" id=\"SH7100710000\" ch=\"2000000000000003\"/>");
                 foreach (bool recordingSoon in new[] { true, false })
                 {
                     Negociator form = Program.Start("secret", recordingSoon ? soon : "TestData.xml");

@@ -110,11 +110,16 @@ namespace BTV_Negociator.Tests
             return string.Join("\n", Get<ListBox>(form, "lbLog").Items.Cast<object>());
         }
 
-        /// <summary>A copy of the tests' data file with extra elements put into one of its sections.</summary>
-        public static string DataWith(string section, string elements)
+        /// <summary>A copy of the tests' data file with extra elements put into its sections: pairs of section and elements.</summary>
+        public static string DataWith(params string[] sectionsAndElements)
         {
+            string data = File.ReadAllText(Folder + "TestData.xml");
+            for (int i = 0; i < sectionsAndElements.Length; i += 2)
+            {
+                data = data.Replace("<" + sectionsAndElements[i] + ">", "<" + sectionsAndElements[i] + ">" + sectionsAndElements[i + 1]);
+            }
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            File.WriteAllText(file, File.ReadAllText(Folder + "TestData.xml").Replace("<" + section + ">", "<" + section + ">" + elements));
+            File.WriteAllText(file, data);
             return file;
         }
 

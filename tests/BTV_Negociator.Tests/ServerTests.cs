@@ -15,9 +15,8 @@ namespace BTV_Negociator.Tests
         {
             Program.Sta(() =>
             {
-                string data = Program.DataWith("Airings", "<A ch=\"2000000000000003\" id=\"SH7300730000\" at=\"now-10\" min=\"60\" title=\"Live Show\"/>");
-                File.WriteAllText(data, File.ReadAllText(data).Replace("</Library>",
-                    "</Library><Sessions><S guid=\"33333333-3333-4333-8333-000000000001\" tuner=\"{8C1D2E00-0000-4000-8000-000000000001}\" ch=\"2000000000000003\" viewing=\"1\"/></Sessions>"));
+                string data = Program.DataWith("Airings", "<A ch=\"2000000000000003\" id=\"SH7300730000\" at=\"now-10\" min=\"60\" title=\"Live Show\"/>",
+                    "Sessions", "<S guid=\"33333333-3333-4333-8333-000000000001\" tuner=\"{8C1D2E00-0000-4000-8000-000000000001}\" ch=\"2000000000000003\" viewing=\"1\"/>");
                 Negociator form = Program.Start("secret", data);
                 Program.Forward<CheckBox>(form, "cbSignalActivate").Checked = true;
                 Assert.Contains(Program.Get<ListBox>(form, "lbTuner").Items.Cast<object>(), line => line.ToString().Contains("Live Show"));
