@@ -1116,7 +1116,7 @@ namespace BTV_Negociator
                         {
                             if (conflict2["Color"] == "Blue")
                             {
-                                myBagArray = new PVSPropertyBag[] { this.cleanupUpBag(conflict2) };
+                                myBagArray = new PVSPropertyBag[] { this.cleanupUpBag(Utils.copyMyBag(conflict2)) };
                                 this.myLog(string.Concat(new string[] { "CONFLICT2: removing duplicate ", conflict2["DisplayTitle"], " at ", Utils.DateToText(conflict2["Start"]), " on channel ", conflict2["Channel"], "." }));
                                 this.removeJobByBag(myBagArray, "Upcoming");
                                 changed = true;

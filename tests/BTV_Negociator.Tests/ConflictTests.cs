@@ -77,5 +77,22 @@ namespace BTV_Negociator.Tests
                 form.Close();
             });
         }
+
+        [Fact]
+        public void J4_AutoSolveAloneRemovesTheDuplicatePartnerOfAConflict()
+        {
+            Program.Sta(() =>
+            {
+                // Iron Coast as a series episode, so that no movie rule solves its conflict; Garden
+                // Hour is upcoming twice, so its row under that conflict is Blue.
+                string data = Program.DataWith();
+                System.IO.File.WriteAllText(data, System.IO.File.ReadAllText(data).Replace("MV8000800000", "EP8000800000"));
+                Negociator form = Program.Start("secret", data, "ExpertMode", true, "AutoSolveConflicts", true);
+                Assert.Empty(Program.Column(form, "ConflictsListView", 2));
+                Assert.Equal(new[] { "Iron Coast", "Garden Hour", "Garden Hour" }, Program.Column(form, "UpcomingListView", 2));
+                Assert.Matches(@"CONFLICT2: removing duplicate Garden Hour at \d", Program.Log(form));
+                form.Close();
+            });
+        }
     }
 }
