@@ -362,6 +362,7 @@ namespace BTV_Negociator
 				objPara.Password = Properties.Settings.Default.Password;
 				objPara.Port = Convert.ToInt32(Settings.Default.Port);
 				objPara.HostName = Settings.Default.HostName;
+				objPara.Language = Settings.Default.Language;
 				objPara.MaxSearch = Convert.ToInt32(Settings.Default.MaxSearch);
 				objPara.LaunchDelay = Convert.ToInt32(Settings.Default.LaunchDelay);
 				objPara.RefreshTimer = Settings.Default.Refresh;

@@ -399,7 +399,7 @@ namespace BTV_Negociator
                 objPara.Port = intPort;
                 objPara.Password = strPassword;
                 // The language file is reloaded only when the language actually changed.
-                if (Properties.Settings.Default.Language != strLang)
+                if (objPara.Language != strLang)
                 {
                     Properties.Settings.Default.Language = strLang;
 					objPara.Language = strLang;

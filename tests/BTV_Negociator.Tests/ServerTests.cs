@@ -49,13 +49,22 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J19_AMissingLanguageFileFallsBackToEnglish()
+        public void J19_ALanguageAppliesAtOnceAndAMissingOneFallsBackToEnglish()
         {
             Program.Sta(() =>
             {
                 Negociator form = Program.Start("secret", "TestData.xml", "Language", "Klingon");
                 Assert.Equal("Recording jobs", Program.Get<TabPage>(form, "tabJobs").Text);
                 Assert.Equal("English", Program.Get<TextBox>(form, "confLanguage").Text);
+
+                string folder = Program.Get<Melmetec.Classes.ClassParameters>(form, "objPara").Path;
+                File.WriteAllText(folder + "Test.txt", File.ReadAllText(folder + "English.txt").Replace("apply=Apply", "apply=Appliquer"));
+                Program.Get<TextBox>(form, "confLanguage").Text = "Test";
+                Program.Press(form, "btnApply");
+                Assert.Equal("Appliquer", Program.Get<Button>(form, "btnApply").Text);
+                Program.Get<TextBox>(form, "confLanguage").Text = "English";
+                Program.Press(form, "btnApply");
+                Assert.Equal("Apply", Program.Get<Button>(form, "btnApply").Text);
                 form.Close();
             });
         }
