@@ -414,9 +414,12 @@ namespace BTV_Negociator
             return objPara.Connected;
         }
 
-        // Fill again the current conf for Cancel
+        // Fill again the current conf for Cancel: the saved settings, read again by each bound field
+        // (under Mono a field does not follow a reload by itself)
         private void Click_Cancel(object sender, EventArgs e)
         {
+            Properties.Settings.Default.Reload();
+            foreach (Control field in tabParameters.Controls) foreach (Binding binding in field.DataBindings) binding.ReadValue();
             fillConfiguration();
         }
 

@@ -130,6 +130,11 @@ namespace BTV_Negociator.Tests
             SettingsType.GetProperty(name).SetValue(SettingsType.GetProperty("Default").GetValue(null), value);
         }
 
+        public static object Setting(string name)
+        {
+            return SettingsType.GetProperty(name).GetValue(SettingsType.GetProperty("Default").GetValue(null));
+        }
+
         public static T Get<T>(object form, string name)
         {
             return (T)typeof(Negociator).GetField(name, Private).GetValue(form);

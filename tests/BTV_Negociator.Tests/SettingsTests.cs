@@ -50,6 +50,20 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
+        public void J1_CancelBringsBackTheSavedParameters()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret");
+                Program.Get<TextBox>(form, "confServer").Text = "elsewhere";
+                Program.Press(form, "btnCancel");
+                Assert.Equal("localhost", Program.Get<TextBox>(form, "confServer").Text);
+                Assert.Equal("localhost", Program.Setting("HostName"));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void J6_AutoRecordOnceMakesAJobOfASavedSearchResult()
         {
             Program.Sta(() =>
