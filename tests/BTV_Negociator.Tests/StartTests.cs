@@ -3,7 +3,7 @@ namespace BTV_Negociator.Tests
     using System.Windows.Forms;
     using Xunit;
 
-    /// <summary>J1 and J2: the start, the connection and the lists it fills from the tests' server data.</summary>
+    /// <summary>J1, J2, J17 and J18: the start, the connection, the lists it fills from the tests' server data, the log and the tray.</summary>
     public class StartTests
     {
         [Fact]
@@ -57,6 +57,35 @@ namespace BTV_Negociator.Tests
                 // A ticked Filters box hides its reason in All rejected.
                 Program.Get<CheckBox>(form, "cbRecRecently").Checked = true;
                 Assert.DoesNotContain("Recorded recently", Program.Column(form, "RejectedListView", 4));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void J17_ALogLineIsListedOnlyWhileKeepALogFileIsTicked()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret");
+                Program.Call(form, "myLog", "first line");
+                Program.Get<CheckBox>(form, "cbLogFile").Checked = false;
+                Program.Call(form, "myLog", "second line");
+                Assert.EndsWith(" :: first line", Program.Log(form));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void J18_TheTrayMenuHidesAndShowsTheWindow()
+        {
+            Program.Sta(() =>
+            {
+                Negociator form = Program.Start("secret");
+                Menu.MenuItemCollection items = Program.Get<NotifyIcon>(form, "myNotifyIcon").ContextMenu.MenuItems;
+                items[0].PerformClick();
+                Assert.False(form.Visible);
+                items[1].PerformClick();
+                Assert.True(form.Visible);
                 form.Close();
             });
         }
