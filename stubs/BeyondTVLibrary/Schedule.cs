@@ -21,6 +21,10 @@ namespace BeyondTVLibrary
         private static readonly string[] PerAiringKeys = { "Start", "TargetStart", "TargetDuration", "SourceIndex",
             "SuggestedVideoDeviceGuid", "RejectionEnum", "RejectionReason", "RecordingInProgress" };
 
+        /// <summary>Keys that only the client writes on its rows; never stored or handed back.</summary>
+        private static readonly string[] ReservedKeys = { "Type", "Color", "Conflict", "Comment", "Frequency", "Reason",
+            "Hidden", "NoAlternatives", "NumberOfAlt", "myRating" };
+
         private static readonly Dictionary<string, string> ReasonTexts = new Dictionary<string, string>
         {
             { "BlockedByUser", "Blocked by the user" }, { "BlockedBySystem", "Blocked by the system" },
@@ -102,6 +106,7 @@ namespace BeyondTVLibrary
         {
             entry["Start"] = First(entry["TargetStart"], entry["Start"], entry["ActualStart"]);
             entry["Duration"] = First(entry["TargetDuration"], entry["Duration"], entry["RealDuration"]);
+            foreach (string key in ReservedKeys) entry.Remove(key);
             Airing airing = AiringOf(entry);
             if (airing != null)
             {

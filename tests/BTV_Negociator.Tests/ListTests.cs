@@ -33,7 +33,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J8_RemovingAnUpcomingRowBlocksItAndRemovingItThereUnblocksIt()
+        public void J8_BlockUnblockRecentAndForceKeepTheirRows()
         {
             Program.Sta(() =>
             {
@@ -51,6 +51,18 @@ namespace BTV_Negociator.Tests
                 Program.Select(form, "BlockedListView", 0);
                 Click(form, "miEpiAddToRecent");
                 Assert.Contains("Semi", Program.Column(form, "RecentListView", 3));
+
+                Program.Select(form, "RejectedListView", 0);
+                Click(form, "miEpiRemove");
+                Assert.Equal(new[] { " 90 min." }, Program.Column(form, "ForcedListView", 4));
+
+                // A channel browser row carries its frequency, which the server does not keep.
+                Program.Forward<ComboBox>(form, "cbChannel").SelectedIndex = 0;
+                Program.Press(form, "btnSearchChannel");
+                Program.Select(form, "ChannelBrowserListView", 2);
+                Click(form, "miChannelAddToRecent");
+                Assert.Contains("Tulips", Program.Column(form, "RecentListView", 3));
+                Assert.All(Program.Column(form, "RecentListView", 4), duration => Assert.EndsWith(" min.", duration));
                 form.Close();
             });
         }
