@@ -128,8 +128,8 @@ public class Utils
     public static long DateToStartDate(string textDate)
     {
         DateTime DateTime2 = DateTime.FromFileTimeUtc(System.Convert.ToInt64(textDate));
-        // No local conversion here, so the date is the UTC date; a late evening showing can fall
-        // on the next day.
+        DateTime2 = DateTime2.ToLocalTime();
+
         return System.Convert.ToInt32(DateTime2.ToString("yyyyMMdd"));
     }
     /// <summary>
@@ -456,8 +456,7 @@ public class Utils
                 }
             case 0:
                 {
-                    // Empty input gives three zeros, not four.
-                    tempText = "000";
+                    tempText = "0000";
                     break;
                 }
             default:
@@ -1450,8 +1449,8 @@ public class Utils
                 {
                     return false;
                 }
-                else if ((myItem.SubItems[4].Text.Substring(0, 2).ToLower() == "sh" && testItem.Substring(0, 2).ToLower() == "ep") ||
-                    (myItem.SubItems[4].Text.Substring(0, 2).ToLower() == "ep" && testItem.Substring(0, 2).ToLower() == "sh"))
+                else if ((myItem.SubItems[4].Text.ToLower().StartsWith("sh") && testItem.ToLower().StartsWith("ep")) ||
+                    (myItem.SubItems[4].Text.ToLower().StartsWith("ep") && testItem.ToLower().StartsWith("sh")))
                 {
                     if (myItem.SubItems[4].Text.Remove(0, 2).ToLower() == testItem.Remove(0, 2).ToLower())
                     {

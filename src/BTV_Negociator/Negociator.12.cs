@@ -617,8 +617,8 @@ namespace BTV_Negociator
 			int idx = 0;
 			PropertyBagHelper bagHelper = new PropertyBagHelper();
 			SuperBag MyBag = focusedBag();
-			// myTime is local file time, while Start elsewhere is compared as UTC; future or
-			// missing start times are clamped to it.
+			// myTime is now as a file time (ToFileTime gives UTC, as Start is); future or missing
+			// start times are clamped to it.
 			ulong myTime = (ulong)System.DateTime.Now.ToFileTime();
 			foreach (ListViewItem item in focus.SelectedItems)
 			{

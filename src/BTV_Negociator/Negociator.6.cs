@@ -535,10 +535,10 @@ namespace BTV_Negociator
 				TreeView myTreeView = focusedTreeView();
 				if (myTreeView == null)
 					return;
-				if (myTreeView.SelectedNode.Index == -1)
-					return;
 				TreeNode myNode = myTreeView.SelectedNode;
 				if (myNode == null)
+					return;
+				if (myNode.Index == -1)
 					return;
 				myIndex = Utils.locateIndex(myNode);
 				if (Utils.NodeLevel(myNode) == 0)

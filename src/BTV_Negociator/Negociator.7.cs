@@ -890,18 +890,20 @@ namespace BTV_Negociator
                 pbagLength = bagHelper["DisplayTitle"].Length;
 
                 // The server returns titles sorted from the first match onward. The scan stops at
-                // the first title that is too short, has a different prefix, is excluded or is
-                // hidden, instead of skipping it. One such entry therefore hides every match that
-                // comes after it.
+                // the first title that is too short or has a different prefix, and skips a title
+                // that is excluded or hidden.
                 if (pbagLength < searchLength) break;
 
                 hidden = ChannelsBag.IsHidden(bagHelper["UniqueChannelID"]);
 
-                if ((bagHelper["DisplayTitle"].Substring(0, searchLength).ToLower() != mySearch.Search.ToLower()) ||
-                    (!mySearch.IsNotExcluded(bagHelper["EPGID"])) ||
-                    ((hidden) && (cbExcludeHidden.Checked)))
+                if (bagHelper["DisplayTitle"].Substring(0, searchLength).ToLower() != mySearch.Search.ToLower())
                 {
                     break;
+                }
+                if ((!mySearch.IsNotExcluded(bagHelper["EPGID"])) ||
+                    ((hidden) && (cbExcludeHidden.Checked)))
+                {
+                    continue;
                 }
                 addCounter++;
                 switch (mySearch.Type)
@@ -1061,12 +1063,12 @@ namespace BTV_Negociator
                             }
                             if ((!filtered) && (mySearch.FirstRun) && (bagHelper["OriginalAirDate"] != ""))
                             {
-                                // OriginalAirDate and the value from Utils.DateToStartDate(Start)
-                                // are subtracted as day counts; a first run must air within 7 days
+                                // The days between OriginalAirDate and the date from
+                                // Utils.DateToStartDate(Start); a first run must air within 7 days
                                 // either way of its original date, so a difference of 8 or -8
                                 // filters the show out.
-                                long diffDays = Convert.ToInt32(bagHelper["OriginalAirDate"])
-                                    - Utils.DateToStartDate(bagHelper["Start"]);
+                                long diffDays = (DateTime.ParseExact(bagHelper["OriginalAirDate"], "yyyyMMdd", null)
+                                    - DateTime.ParseExact(Utils.DateToStartDate(bagHelper["Start"]).ToString(), "yyyyMMdd", null)).Days;
                                 if ((diffDays < -7) || (diffDays > 7))
                                 {
                                     filtered = true;
@@ -1137,9 +1139,11 @@ namespace BTV_Negociator
                 int bagPosition = EpisodeBag.Rank(bagHelper, "GenericID");
                 // The search already exists, so this episode title is added to its exclusions
                 // instead of creating a second search for the same series.
+                // A NumberOfExclude of "1" means no title yet, so the first one replaces Excluded.
+                EpisodeBag[bagPosition]["Excluded"] = (EpisodeBag[bagPosition]["NumberOfExclude"] == "1")
+                    ? bagHelper["EpisodeTitle"] : EpisodeBag[bagPosition]["Excluded"] + ", " + bagHelper["EpisodeTitle"];
                 EpisodeBag[bagPosition]["NumberOfExclude"] =
                     Convert.ToString(1 + Convert.ToInt32(EpisodeBag[bagPosition]["NumberOfExclude"]));
-                EpisodeBag[bagPosition]["Excluded"] += ", " + bagHelper["EpisodeTitle"];
             }
         }
 

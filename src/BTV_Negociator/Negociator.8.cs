@@ -40,9 +40,10 @@ namespace BTV_Negociator
 					{
 						// The request timeout is 20000 ms, or 20 seconds.
 						oRequest.Timeout = 20000;
-						WebResponse oResponse = oRequest.GetResponse();
-						xmlMyXML.Load(oResponse.GetResponseStream());
-						oResponse.Close();
+						using (WebResponse oResponse = oRequest.GetResponse())
+						{
+							xmlMyXML.Load(oResponse.GetResponseStream());
+						}
 					}
 					// The root element is checked because an empty document has no items to walk.
 					if ((xmlMyXML != null) && (xmlMyXML.DocumentElement != null))
@@ -94,9 +95,10 @@ namespace BTV_Negociator
 				if (oRequest != null)
 				{
 					oRequest.Timeout = 20000;
-					WebResponse oResponse = oRequest.GetResponse();
-					xmlMyXML.Load(oResponse.GetResponseStream());
-					oResponse.Close();
+					using (WebResponse oResponse = oRequest.GetResponse())
+					{
+						xmlMyXML.Load(oResponse.GetResponseStream());
+					}
 				}
 				if ((xmlMyXML != null) && (xmlMyXML.DocumentElement != null))
 				{
@@ -370,9 +372,15 @@ namespace BTV_Negociator
 			
 			string strPassword, strServer, strRefresh, strLang;
 
-            intPort = Convert.ToInt32(confPort.Text);
-            MaxSearch = Convert.ToInt32(tbMaxSearch.Text);
-            LaunchDelay = Convert.ToInt32(tbLaunchDelay.Text);
+            // A value that is no number is refused with a message, and the saved parameters come
+            // back as on Cancel, so the refused text is not saved with the settings.
+            try
+            {
+                intPort = Convert.ToInt32(confPort.Text);
+                MaxSearch = Convert.ToInt32(tbMaxSearch.Text);
+                LaunchDelay = Convert.ToInt32(tbLaunchDelay.Text);
+            }
+            catch (Exception) {MessageBoxEx.Show(objText.UseAnInteger, objPara.TimeOut); Click_Cancel(null, null); DecreaseWait(); return false;}
             intMinHide = cbLaunchMin.Checked;
 			strServer = confServer.Text;
             strPassword = confPassword.Text;

@@ -496,7 +496,7 @@ namespace BTV_Negociator
 						{
 							// First run means the original air date is within 7 days either side
 							// of this airing.
-							long lNumD = Convert.ToInt32(confHelper["OriginalAirDate"]) - Utils.DateToStartDate(confHelper["Start"]);
+							long lNumD = (DateTime.ParseExact(confHelper["OriginalAirDate"], "yyyyMMdd", null) - DateTime.ParseExact(Utils.DateToStartDate(confHelper["Start"]).ToString(), "yyyyMMdd", null)).Days;
 							if (lNumD < -7 || lNumD > 7)
 							{
 								bSkip = true;

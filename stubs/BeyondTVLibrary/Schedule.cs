@@ -225,7 +225,7 @@ namespace BeyondTVLibrary
             if (job["Rules"] == "Manual")
             {
                 DateTime local = new DateTime(Convert.ToInt32(job["TimeParameterYear"]), Convert.ToInt32(job["TimeParameterMonth"]),
-                    Convert.ToInt32(job["TimeParameterDay"]), Convert.ToInt32(job["TimeParameterHour"]), Convert.ToInt32(job["TimeParameterMinute"]), 0);
+                    Convert.ToInt32(job["TimeParameterDay"]), Convert.ToInt32(job["TimeParameterHour"]), Convert.ToInt32(job["TimeParameterMinute"]), 0, DateTimeKind.Local);
                 ulong duration = Convert.ToUInt64(job["Duration"] == "" ? "0" : job["Duration"]);
                 if (duration < TicksPerMinute) duration *= TicksPerMinute;
                 Channel channel = ChannelOf(job["UniqueChannelID"]);

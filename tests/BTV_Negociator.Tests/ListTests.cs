@@ -68,7 +68,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J9_ToggleWatchedAndDeleteChangeTheLibrary()
+        public void J9_ToggleWatchedResetToFirstAiringAndDeleteChangeTheLibrary()
         {
             Program.Sta(() =>
             {
@@ -77,6 +77,9 @@ namespace BTV_Negociator.Tests
                 Program.Select(form, "LibraryListView", 0);
                 Click(form, "miEpiStatus");
                 Assert.Equal(new[] { "" }, Program.Column(form, "LibraryListView", 5));
+                Program.Select(form, "LibraryListView", 0);
+                Click(form, "miEpiReset");
+                Assert.Equal(Utils.DateFromOrigToFile(DateTime.Today.AddDays(-30).ToString("yyyyMMdd")).ToString(), Program.Get<SuperBag>(form, "LibraryBag")[0]["Start"]);
                 Program.Select(form, "LibraryListView", 0);
                 Click(form, "miEpiRemove");
                 Assert.Empty(Program.Column(form, "LibraryListView", 2));

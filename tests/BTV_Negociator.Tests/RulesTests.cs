@@ -67,6 +67,26 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
+        public void ASearchKeepsItsItemsThroughARemovalAndAChannelFilterThroughItsBag()
+        {
+            ClassSearch advanced = new ClassSearch("Advanced = \"Night\", 6, 1999, Show, title, False, EP1234567890, EP2345678901");
+            advanced.RemoveAt(0);
+            Assert.Equal("Advanced = \"Night\", 5, 1999, Show, title, False, EP2345678901", advanced.LineOfSearch());
+            ClassSearch channel = new ClassSearch("channel =", 0) { Filter = "title" };
+            Assert.Equal("title", new ClassSearch(channel.ToBagHelper()).Filter);
+        }
+
+        [Fact]
+        public void NotInListViewTakesShowAndEpisodeIdsAlikeAndPassesShortOnes()
+        {
+            System.Windows.Forms.ListView list = new System.Windows.Forms.ListView();
+            list.Items.Add(new System.Windows.Forms.ListViewItem(new[] { "2", "Alpha", "", "", "SH1234560000" }));
+            list.Items.Add(new System.Windows.Forms.ListViewItem(new[] { "3", "Bravo", "", "", "" }));
+            Assert.False(Utils.notInListView("EP1234560000", list));
+            Assert.True(Utils.notInListView("E", list));
+        }
+
+        [Fact]
         public void GenericSerieKeepsTheSeriesPartOfLongIdsOnly()
         {
             Assert.Equal("EP0123450000", Utils.genericSerie("EP0123450012"));

@@ -41,6 +41,13 @@ namespace BTV_Negociator.Tests
                 Assert.Equal("2", Program.Get<ClassParameters>(form, "objPara").RefreshTimer);
                 Assert.Equal(7200000d, Program.Get<System.Timers.Timer>(form, "myTimer").Interval);
 
+                // A port that is no number is refused, the saved one comes back and no wait count stays raised.
+                Program.Get<TextBox>(form, "confPort").Text = "port";
+                int wait = Program.Get<ClassState>(form, "objState").Wait;
+                Program.Press(form, "btnApply");
+                Assert.Equal(wait, Program.Get<ClassState>(form, "objState").Wait);
+                Assert.Equal("8129", Program.Setting("Port"));
+
                 Program.Get<TextBox>(form, "confPort").Text = "9999";
                 Program.Press(form, "btnApply");
                 Assert.False(Program.Get<ClassParameters>(form, "objPara").Connected);

@@ -404,14 +404,14 @@ namespace Melmetec.Classes {
         }
 
         /// <summary>
-        /// Drops the item at Index and shrinks Length by one. The count check keeps copying from
-        /// overrunning when the index is not found.
+        /// Drops the item at Index and shrinks Length by one; an index outside the items changes
+        /// nothing.
         /// </summary>
         public void RemoveAt(int Index) {
-            if (Index > prLength || Index < 0) return;
+            if (Index >= prItems.Length || Index < 0) return;
             var count = 0;
             prLength--;
-            var TempItem = new string[prLength];
+            var TempItem = new string[prItems.Length - 1];
             foreach (var item in prItems) {
                 if (count != Index) {
                     if (count < TempItem.Length) TempItem[count] = item;
@@ -454,6 +454,7 @@ namespace Melmetec.Classes {
                 case "channel =":
                     helper["Year"] = prYear;
                     helper["Days"] = prDays;
+                    helper["Filter"] = prFilter;
                     helper["Genre"] = prGenre;
                     helper["GenreFilter"] = prGenreFilter;
                     helper["FirstEpisode"] = prFirstEpisode.ToString();
