@@ -731,13 +731,13 @@ public class Utils
     /// <param name="textTitle">Title</param>
     /// <param name="textEpTitle">Episode Title</param>
     /// <param name="myListView">myListView.Items.Add(myItem);</param>
-    public static void lvText(string textCol3, string textCol4, ListView myListView)
+    public static void lvText(string textTitle, string textEpTitle, ListView myListView)
     {
         ListViewItem myItem = new ListViewItem();
         myItem.Text = "";
         myItem.SubItems.Add("");
-        myItem.SubItems.Add(textCol3);
-        myItem.SubItems.Add(textCol4);
+        myItem.SubItems.Add(textTitle);
+        myItem.SubItems.Add(textEpTitle);
         myListView.Items.Add(myItem);
     }
 
@@ -1031,18 +1031,18 @@ public class Utils
     /// Converts the database date (YYYYMMDDHHMMSS + 14 Spaces) to a date and time string
     /// </summary>
     /// <param name="bagHelper">PropertyBagHelper w/ normally Channel, Title, Duration, AudioDevice, VideoDevice</param>
-    /// <param name="text1"> First column of text</param>
+    /// <param name="frequencyText">Frequency column text</param>
     /// <param name="myListView">ListView</param>
     /// <param name="Index">Index Value into the superBag</param>
-    public static void lviTextRec(PropertyBagHelper bagHelper, string text1, ListView myListView, Int32 Index, string tunerNumber)
+    public static void lviTextRec(PropertyBagHelper bagHelper, string frequencyText, ListView myListView, Int32 Index, string tunerNumber)
     {
-        string text2 = Utils.extendedChannel(bagHelper);
+        string channelText = Utils.extendedChannel(bagHelper);
         ListViewItem myItem = new ListViewItem();
 
         // Rows that may record on any channel show the channel in parentheses.
         if (bagHelper["RecordAnyChannel"] == "True")
         {
-            text2 = "(" + text2 + ")";
+            channelText = "(" + channelText + ")";
         }
         if (bagHelper["Title"] != "Movies" && bagHelper["Title"] != "")
         {
@@ -1052,8 +1052,8 @@ public class Utils
         {
             myItem.Text = bagHelper["DisplayTitle"];
         }
-        myItem.SubItems.Add(text2);
-        myItem.SubItems.Add(text1);
+        myItem.SubItems.Add(channelText);
+        myItem.SubItems.Add(frequencyText);
         myItem.SubItems.Add(Utils.padDuration(bagHelper["Duration"]));
         myItem.SubItems.Add(tunerNumber);
         myItem.SubItems.Add(Index.ToString());

@@ -125,7 +125,7 @@ namespace BTV_Negociator
                         case "browser": tabBrowser.Text = strLanguageline[1]; break;
                         // The version number appended here is a fixed literal and does not come
                         // from the language file.
-                        case "btvnegociator": this.Text = strLanguageline[1]; myNotifyIcon.Text = strLanguageline[1]; lblVersion.Text = strLanguageline[1] + ": version 3.65"; break;
+                        case "btvnegociator": this.Text = strLanguageline[1]; myNotifyIcon.Text = strLanguageline[1]; lblVersion.Text = strLanguageline[1] + ": " + version; break;
                         // lblServerVer gets ": " appended so that a value can follow it.
                         case "btvserver": lblServer.Text = strLanguageline[1]; lblServerVer.Text = strLanguageline[1] + ": "; break;
                         case "cancel": btnCancel.Text = strLanguageline[1]; break;

@@ -134,7 +134,7 @@ namespace BTV_Negociator
         {
             // -1 is returned when the signal strength still cannot be read after a reconnect.
             // Unlike the other wrappers, this one logs the second failure instead of throwing.
-            int mysignal = (int)(-1);
+            int mysignal = -1;
 
             try
             {
@@ -865,17 +865,17 @@ namespace BTV_Negociator
                 default:
                     break;
             }
-            if ((objPara.VersionBTV >= (float)3.7) && cbExcludeHidden.Checked)
+            if ((objPara.VersionBTV >= 3.7f) && cbExcludeHidden.Checked)
             {
                 // The search returns the index just before the first match, so adding 1 gives the
                 // first index to fetch. From server version 3.7 on, with hidden channels excluded,
                 // the count-based call is used instead of the range call.
-                maxContent = mySearchByTitle2(mySearch.Search, guideData) + (uint)1;
-                seriesBag = myGetSeries2((uint)maxContent, Convert.ToUInt32(objPara.MaxSearch), guideData);
+                maxContent = mySearchByTitle2(mySearch.Search, guideData) + 1;
+                seriesBag = myGetSeries2(maxContent, Convert.ToUInt32(objPara.MaxSearch), guideData);
             }
             else
             {
-                maxContent = mySearchByTitle(mySearch.Search, guideData) + (uint)1;
+                maxContent = mySearchByTitle(mySearch.Search, guideData) + 1;
                 // The range covers MaxSearch + 1 indexes, for example 11 to 21 when MaxSearch is
                 // 10.
                 seriesBag = myGetSeriesByRange(

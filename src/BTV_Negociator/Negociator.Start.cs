@@ -38,7 +38,7 @@ namespace BTV_Negociator
 				// Only the first three characters of the server version are kept, e.g. "4.2.1"
 				// gives 4.2. A two-digit major version would be cut short. FixDecimal is applied
 				// before the conversion so the decimal separator parses in the current culture.
-				objPara.VersionBTV = Convert.ToSingle(Utils.FixDecimal(((String)lblBTVVersion.Text.Trim()).Substring(0, 3)));
+				objPara.VersionBTV = Convert.ToSingle(Utils.FixDecimal(lblBTVVersion.Text.Trim().Substring(0, 3)));
 				// Recording on any channel is only offered for server version 4.2 or later.
 				if (objPara.VersionBTV >= 4.2f)
 				{
@@ -127,11 +127,11 @@ namespace BTV_Negociator
 		{
 			BeyondTVLibrary.BTVSettings mySettings = new BeyondTVLibrary.BTVSettings(objPara.HostName, objPara.Port);
 			BeyondTVLibrary.BTVGuideUpdater myGuide = new BeyondTVLibrary.BTVGuideUpdater(objPara.HostName, objPara.Port);
-			String myAutoTranscodeHD = (String)myGetProperty(mySettings, "AutoTranscodeHD");
-			tbRecentRec.Text = (String)myGetProperty(mySettings, "RecentRecsDays");
-			tbWebTimeout.Text = (String)myGetProperty(mySettings, "WebServiceTimeout");
-			tbPadding.Text = (String)myGetProperty(mySettings, "Pad");
-			objPara.DefaultFolder = (String)myGetProperty(mySettings, "StoreDefault");
+			String myAutoTranscodeHD = myGetProperty(mySettings, "AutoTranscodeHD");
+			tbRecentRec.Text = myGetProperty(mySettings, "RecentRecsDays");
+			tbWebTimeout.Text = myGetProperty(mySettings, "WebServiceTimeout");
+			tbPadding.Text = myGetProperty(mySettings, "Pad");
+			objPara.DefaultFolder = myGetProperty(mySettings, "StoreDefault");
 
 			cboxWebAdmin.SelectedIndex = Convert.ToInt32(myGetProperty(mySettings, "WebAdminOption"));
 			cbSmartSkip.Checked = myGetPropertyAsBool(mySettings, "GenChapterList");
@@ -316,7 +316,7 @@ namespace BTV_Negociator
 		{
 			AddWait();
 			ResizeRedraw = true;
-			myLog("Starting BTV-Negociator version 3.65");
+			myLog("Starting BTV-Negociator " + version);
 			UpdateConfig();
 			// The tabs stay disabled until launchNego runs Negociator_Init. They, not the form, are
 			// disabled: under Mono a form disabled while it loads takes no mouse clicks afterwards.
@@ -682,7 +682,7 @@ namespace BTV_Negociator
 				}
 			}
 
-			if (((String)searchHelper["IsHD"]).ToLower() == "y")
+			if (searchHelper["IsHD"].ToLower() == "y")
 			{
 				myTitle = myTitle + " - " + objText.InHD;
 			}
@@ -850,8 +850,8 @@ namespace BTV_Negociator
 				BeyondTVLibrary.PVSPropertyBag[] myActiveRecordings = myGetActiveRecordings(myDispatcher);
 				BeyondTVLibrary.PropertyBagHelper tempSessionBag = new PropertyBagHelper();
 				int index = cboxSignalTuner.SelectedIndex;
-				String currLink = (String)myGetProperty(mySettings, "CurrentChannel");
-				String currUID = (String)currentSessionBag["UniqueChannelID"];
+				String currLink = myGetProperty(mySettings, "CurrentChannel");
+				String currUID = currentSessionBag["UniqueChannelID"];
 				// Index 0 or no tuner shows every channel. Otherwise the tuner's user lineup is
 				// picked and its channels are listed.
 				if (index <= 0)

@@ -509,49 +509,47 @@ namespace BTV_Negociator
       else
       {
         //------ Search-Table Info-----
-        int text = 2 * this.FontHeight;
-        int text2 = 1;
-        int text3 = this.FontHeight / 2;
         // Every position below is in font-height units, so the layout scales with the font.
-        int text4 = 13*this.lblAlternatives.Width/10;
+        int twoLines = 2 * this.FontHeight;
+        int halfLine = this.FontHeight / 2;
 
         //---------- Extended Info
         if (cbExtendedInfo.Checked)
         {
-          BlockedListView.Size = resizeListView (7.75f * this.FontHeight + 3 * text2);
+          BlockedListView.Size = resizeListView (7.75f * this.FontHeight + 3);
         }
         //------------- ListViews
         FavoriteListView.Size= resizeListView (15*FontHeight);
         ConflictsListView.Size=resizeListView (10*FontHeight);
         tvTitle.Size=resizeListView (13*FontHeight);
         //---------- Alternatives
-        lblAlternatives.Location = new Point(8, ConflictsListView.Size.Height + 3 * text3 / 4 - 3);
-        cbTuners.Location = new Point(text4,ConflictsListView.Size.Height + 3 * text3 / 4);
+        lblAlternatives.Location = new Point(8, ConflictsListView.Size.Height + 3 * halfLine / 4 - 3);
+        cbTuners.Location = new Point(13*this.lblAlternatives.Width/10,ConflictsListView.Size.Height + 3 * halfLine / 4);
         //-------------Search by Title
-        lblSearchByTitle.Location = new Point(4, tvTitle.Size.Height + text3);
-        btnAddSearchByTitle.Location = new Point(11 * lblSearchByTitle.Size.Width / 10, tvTitle.Size.Height + text3);
-        btnSearchByTitle.Location = new Point(11 * lblSearchByTitle.Size.Width / 10, btnAddSearchByTitle.Location.Y + text + text3);
-        cbChannel.Location = new Point(53*lblSearchByTitle.Size.Width/100 - cbChannel.Size.Width / 2,  btnSearchByTitle.Location.Y + 2* text2);
+        lblSearchByTitle.Location = new Point(4, tvTitle.Size.Height + halfLine);
+        btnAddSearchByTitle.Location = new Point(11 * lblSearchByTitle.Size.Width / 10, tvTitle.Size.Height + halfLine);
+        btnSearchByTitle.Location = new Point(11 * lblSearchByTitle.Size.Width / 10, btnAddSearchByTitle.Location.Y + twoLines + halfLine);
+        cbChannel.Location = new Point(53*lblSearchByTitle.Size.Width/100 - cbChannel.Size.Width / 2,  btnSearchByTitle.Location.Y + 2);
         //-------------- Advanced
-        gbGenre.Location= new Point(8, tvTitle.Size.Height - 3*text/2-text3/2);
-        gbAdvMovies.Location= new Point (11*tbAdvanced.Size.Width/10-text3/3, tvTitle.Size.Height - 3*text/2-text3/2);
-        gbAdvanced.Location = new Point(gbAdvMovies.Location.X+gbAdvMovies.Size.Width+text3,  tvTitle.Size.Height - 3*text/2-text3/2);
+        gbGenre.Location= new Point(8, tvTitle.Size.Height - 3*twoLines/2-halfLine/2);
+        gbAdvMovies.Location= new Point (11*tbAdvanced.Size.Width/10-halfLine/3, tvTitle.Size.Height - 3*twoLines/2-halfLine/2);
+        gbAdvanced.Location = new Point(gbAdvMovies.Location.X+gbAdvMovies.Size.Width+halfLine,  tvTitle.Size.Height - 3*twoLines/2-halfLine/2);
         tvAdvanced.Size= resizeListView (33*this.FontHeight/2);
-        cbFirstRun.Location= new Point (gbAdvanced.Location.X+gbAdvanced.Size.Width+text3, tvTitle.Size.Height - 3*text/2);
-        cbEpisode1.Location= new Point (gbAdvanced.Location.X+gbAdvanced.Size.Width+text3, tvTitle.Size.Height - 2*text/3);
-        cbAdvYear.Location= new Point (gbAdvanced.Location.X+gbAdvanced.Size.Width+text3, tvTitle.Size.Height + text3);
-        cbAdvYears.Location= new Point (gbAdvanced.Location.X+gbAdvanced.Size.Width+text3+cbAdvYear.Size.Width, tvTitle.Size.Height + text3);
-        btnAddAdvancedSearch.Location = new Point(gbAdvanced.Location.X+gbAdvanced.Size.Width+text3,tvTitle.Size.Height+text+text3);
-        gbAdvRating.Location = new Point(btnAddAdvancedSearch.Location.X+btnAddAdvancedSearch.Size.Width+text3, tvTitle.Size.Height - 3*text/2-text3/2);
+        cbFirstRun.Location= new Point (gbAdvanced.Location.X+gbAdvanced.Size.Width+halfLine, tvTitle.Size.Height - 3*twoLines/2);
+        cbEpisode1.Location= new Point (gbAdvanced.Location.X+gbAdvanced.Size.Width+halfLine, tvTitle.Size.Height - 2*twoLines/3);
+        cbAdvYear.Location= new Point (gbAdvanced.Location.X+gbAdvanced.Size.Width+halfLine, tvTitle.Size.Height + halfLine);
+        cbAdvYears.Location= new Point (gbAdvanced.Location.X+gbAdvanced.Size.Width+halfLine+cbAdvYear.Size.Width, tvTitle.Size.Height + halfLine);
+        btnAddAdvancedSearch.Location = new Point(gbAdvanced.Location.X+gbAdvanced.Size.Width+halfLine,tvTitle.Size.Height+twoLines+halfLine);
+        gbAdvRating.Location = new Point(btnAddAdvancedSearch.Location.X+btnAddAdvancedSearch.Size.Width+halfLine, tvTitle.Size.Height - 3*twoLines/2-halfLine/2);
         //------------------ Channels
         cboxChannels.Location = new Point (gbAdvanced.Location.X, lblAlternatives.Location.Y);
-        lblChannelDays.Location = new Point(gbAdvanced.Location.X+2*text/3, tvTitle.Size.Height - 3*text/2);
-        cboxChannelDays.Location = new Point (gbAdvanced.Location.X+5*text/2, tvTitle.Size.Height - 2*text/3);
-        btnAddChannelSearch.Location = new Point (gbAdvanced.Location.X+text,tvTitle.Size.Height + 2*text3);
+        lblChannelDays.Location = new Point(gbAdvanced.Location.X+2*twoLines/3, tvTitle.Size.Height - 3*twoLines/2);
+        cboxChannelDays.Location = new Point (gbAdvanced.Location.X+5*twoLines/2, tvTitle.Size.Height - 2*twoLines/3);
+        btnAddChannelSearch.Location = new Point (gbAdvanced.Location.X+twoLines,tvTitle.Size.Height + 2*halfLine);
         //------------- Exclude
-        cbExcludeRecent.Location = new Point(8, tvTitle.Size.Height - text  - text3/2);
-        cbExcludeScheduled.Location = new Point(8, tvTitle.Size.Height - text3/2);
-        cbExcludeMasterList.Location = new Point(8, tvTitle.Size.Height + text  - text3/2);
+        cbExcludeRecent.Location = new Point(8, tvTitle.Size.Height - twoLines  - halfLine/2);
+        cbExcludeScheduled.Location = new Point(8, tvTitle.Size.Height - halfLine/2);
+        cbExcludeMasterList.Location = new Point(8, tvTitle.Size.Height + twoLines  - halfLine/2);
         //---------- System Tray
         miHide.Visible=true;
         miShow.Visible=false;
