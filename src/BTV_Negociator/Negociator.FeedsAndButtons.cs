@@ -368,7 +368,7 @@ namespace BTV_Negociator
 
 			// variables
 			int LaunchDelay, intPort, MaxSearch;
-			bool intMinHide;
+			bool launchMinimized;
 			
 			string strPassword, strServer, strRefresh, strLang;
 
@@ -381,7 +381,7 @@ namespace BTV_Negociator
                 LaunchDelay = Convert.ToInt32(tbLaunchDelay.Text);
             }
             catch (Exception) {MessageBoxEx.Show(objText.UseAnInteger, objPara.TimeOut); Click_Cancel(null, null); DecreaseWait(); return false;}
-            intMinHide = cbLaunchMin.Checked;
+            launchMinimized = cbLaunchMin.Checked;
 			strServer = confServer.Text;
             strPassword = confPassword.Text;
             strRefresh = confRefresh.Text;
@@ -399,7 +399,7 @@ namespace BTV_Negociator
                 Properties.Settings.Default.LaunchDelay = LaunchDelay.ToString();
                 Properties.Settings.Default.Password = strPassword;
                 Properties.Settings.Default.Port = intPort.ToString();
-                Properties.Settings.Default.LaunchMinimized = intMinHide;
+                Properties.Settings.Default.LaunchMinimized = launchMinimized;
                 Properties.Settings.Default.MaxSearch = MaxSearch.ToString();
                 objPara.HostName = strServer;
                 objPara.MaxSearch = MaxSearch;
@@ -522,19 +522,19 @@ namespace BTV_Negociator
         private void btnAddFavorite_Click(object sender, EventArgs e)
         {
 			if (cbFavorite.SelectedItem == null) return;
-			PropertyBagHelper objProbaga = new PropertyBagHelper();
+			PropertyBagHelper channelHelper = new PropertyBagHelper();
 			int chanIndex = cbFavorite.SelectedIndex;
 			// The combo index is used straight as the ChannelsBag index. Both lists must keep the
 			// same order.
-			objProbaga = ChannelsBag[chanIndex];
+			channelHelper = ChannelsBag[chanIndex];
 			// A channel already listed is ignored, so favorites hold no duplicates and the file is
 			// not rewritten.
-			if (Utils.notInListView( objProbaga["Channel"], FavoriteListView))
+			if (Utils.notInListView( channelHelper["Channel"], FavoriteListView))
 			{
 				ListViewItem lvi = new ListViewItem();
-				lvi.Text = objProbaga["Channel"];
-				lvi.SubItems.Add(objProbaga["StationName"]);
-				lvi.SubItems.Add(objProbaga["UniqueChannelID"]);
+				lvi.Text = channelHelper["Channel"];
+				lvi.SubItems.Add(channelHelper["StationName"]);
+				lvi.SubItems.Add(channelHelper["UniqueChannelID"]);
 				FavoriteListView.Items.Add(lvi);
 				Utils.colResize(FavoriteListView);
 				// make sure we keep the sorting order
@@ -561,17 +561,17 @@ namespace BTV_Negociator
 			BTVGuideUpdater objGuideUpdater = new BTVGuideUpdater(objPara.HostName, objPara.Port);
 			uint intPad = 0;
 			uint intRecentRec = 0;
-			uint intWebTImeout = 0;
+			uint intWebTimeout = 0;
 			uint valueInt = 0;
             
             // Read old Properties Configuration
 			uint valueOldPad = myGetPropertyAsInt(objSettings, "Pad");
 			uint valueOldRecDays = myGetPropertyAsInt(objSettings, "RecentRecsDays");
-			uint valueOldWebTimoeout = myGetPropertyAsInt(objSettings, "WebServiceTimeout");
+			uint valueOldWebTimeout = myGetPropertyAsInt(objSettings, "WebServiceTimeout");
 			uint valueOldWebAdmin = myGetPropertyAsInt(objSettings, "WebAdminOption");
 			string valueOldHDTrans = myGetProperty(objSettings, "AutoTranscodeHD");
 			bool valueOldSmartSkip = myGetPropertyAsBool(objSettings, "GenChapterList");
-			bool valueOldDeffered = myGetPropertyAsBool(objSettings, "GenChapterListDeferred");
+			bool valueOldDeferred = myGetPropertyAsBool(objSettings, "GenChapterListDeferred");
 			bool valueOldTranscode = myGetPropertyAsBool(objSettings, "AutoTranscode");
 			
 			// convert to int
@@ -581,14 +581,14 @@ namespace BTV_Negociator
 			try {intRecentRec = Convert.ToUInt32((tbRecentRec.Text));}
 			catch(Exception) {fillGeneral(); return;}
             
-            try {intWebTImeout = Convert.ToUInt32((tbWebTimeout.Text));}
+            try {intWebTimeout = Convert.ToUInt32((tbWebTimeout.Text));}
 			catch(Exception) {fillGeneral(); return;}
 			
             
 			// test for changes and save
 			if (valueOldRecDays != intRecentRec) mySetPropertyAsInt(objSettings, "RecentRecsDays", intRecentRec);
 			
-			if (valueOldWebTimoeout != intWebTImeout) mySetPropertyAsInt(objSettings, "WebServiceTimeout", intWebTImeout);
+			if (valueOldWebTimeout != intWebTimeout) mySetPropertyAsInt(objSettings, "WebServiceTimeout", intWebTimeout);
 			
 			
 			
@@ -606,7 +606,7 @@ namespace BTV_Negociator
                 mySetPropertyAsInt(objSettings, "GenChapterList", valueInt);
             }
             
-			if (valueOldDeffered != cbOffPeak.Checked)
+			if (valueOldDeferred != cbOffPeak.Checked)
             {
                 // Convert Boolean to int
                 valueInt = cbOffPeak.Checked ? (uint)1 : (uint)0;

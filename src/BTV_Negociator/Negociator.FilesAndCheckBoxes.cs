@@ -617,9 +617,9 @@ namespace BTV_Negociator
 				if(ConflictsListView.Items.Count > 0 && ConflictsListView.SelectedItems.Count > 0)
 				{
 					// The second-to-last sub-item holds the row's index into ConflictBag.
-					int idx1 = Convert.ToInt32(ConflictsListView.SelectedItems[0].SubItems.Count) - 2;
-				    int idx2 = Convert.ToInt32(ConflictsListView.SelectedItems[0].SubItems[idx1].Text);
-				    Fill_AltListView(ConflictBag[idx2]);
+					int indexPosition = ConflictsListView.SelectedItems[0].SubItems.Count - 2;
+				    int index = Convert.ToInt32(ConflictsListView.SelectedItems[0].SubItems[indexPosition].Text);
+				    Fill_AltListView(ConflictBag[index]);
 				}
 				if(cbAutoSearch.Checked && !objState.Searching)
 					ReadSearchFromFile();
@@ -680,7 +680,7 @@ namespace BTV_Negociator
 			}
 		}
 		
-		void AutoRefesh_EnabledChanged(object sender, System.EventArgs e) 
+		void AutoRefresh_EnabledChanged(object sender, System.EventArgs e) 
 		{
 			if(!objState.Reading)
 			{

@@ -1123,7 +1123,7 @@ namespace BTV_Negociator
 			this.confRefresh.Size = new System.Drawing.Size(80, 20);
 			this.confRefresh.TabIndex = 74;
 			this.confRefresh.Text = global::BTV_Negociator.Properties.Settings.Default.Refresh;
-			this.confRefresh.EnabledChanged += new System.EventHandler(this.AutoRefesh_EnabledChanged);
+			this.confRefresh.EnabledChanged += new System.EventHandler(this.AutoRefresh_EnabledChanged);
 
 			//
 			// tbBlockBusterID

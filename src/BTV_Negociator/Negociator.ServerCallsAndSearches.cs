@@ -616,9 +616,9 @@ namespace BTV_Negociator
             cbTuners.Items.Add(objText.AnyTuner);
             cboxSignalTuner.Items.Add(objText.AnyTuner);
 
-            foreach (PVSPropertyBag tunerbag2 in my_bagOfTuners)
+            foreach (PVSPropertyBag deviceBag in my_bagOfTuners)
             {
-                tunerHelper = new PropertyBagHelper(tunerbag2);
+                tunerHelper = new PropertyBagHelper(deviceBag);
                 cbTuners.Items.Add(tunerHelper["Name"]);
                 cboxSignalTuner.Items.Add(tunerHelper["Name"]);
                 TunerBag[i++] = tunerHelper;
@@ -883,9 +883,9 @@ namespace BTV_Negociator
                                 maxContent + Convert.ToUInt32(objPara.MaxSearch),
                                 guideData);
             }
-            foreach (PVSPropertyBag pbag2 in seriesBag)
+            foreach (PVSPropertyBag pbag in seriesBag)
             {
-                bagHelper = new PropertyBagHelper(pbag2, 0);
+                bagHelper = new PropertyBagHelper(pbag, 0);
 
                 pbagLength = bagHelper["DisplayTitle"].Length;
 

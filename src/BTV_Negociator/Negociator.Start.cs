@@ -477,12 +477,12 @@ namespace BTV_Negociator
 
 		private void m_fontCombo_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			Font Family = tabConfiguration.Font;
+			Font oldFont = tabConfiguration.Font;
 			lblFontColors.Font = Utils.changeFontBold(m_fontCombo, tabConfiguration.Font);
 			tabConfiguration.Font = Utils.changeFont(m_fontCombo, tabConfiguration.Font);
 			Settings.Default.Font = tabConfiguration.Font.Name;
 			// Settings are saved only when the font actually changed and the form is not loading.
-			if (tabConfiguration.Font != Family)
+			if (tabConfiguration.Font != oldFont)
 			{
 				if (!objState.Reading)
 					Settings.Default.Save();
@@ -491,10 +491,10 @@ namespace BTV_Negociator
 
 		private void m_fontListCombo_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			Font Family = BlockedListView.Font;
+			Font oldFont = BlockedListView.Font;
 			BlockedListView.Font = Utils.changeFont(m_fontListCombo, BlockedListView.Font);
 			Settings.Default.ListFont = BlockedListView.Font.Name;
-			if (BlockedListView.Font != Family)
+			if (BlockedListView.Font != oldFont)
 			{
 				if (!objState.Reading)
 					Settings.Default.Save();
@@ -813,7 +813,7 @@ namespace BTV_Negociator
 			{
 				// The list-view row keeps its index into the bag in the second-to-last sub-item.
 				// The column order must stay that way or the wrong bag entry is shown.
-				int myCrossIndex_Position = Convert.ToInt32(myListView.SelectedItems[0].SubItems.Count) - 2;
+				int myCrossIndex_Position = myListView.SelectedItems[0].SubItems.Count - 2;
 				int index = Convert.ToInt32(myListView.SelectedItems[0].SubItems[myCrossIndex_Position].Text);
 				// In the conflicts view the row index points into ConflictBag and fills the
 				// alternatives list. The other views show details from their own bag instead.

@@ -180,31 +180,31 @@ namespace BTV_Negociator
     private void updateSession()
     { 
       BTVLiveTVManager liveTV = new BTVLiveTVManager(objPara.HostName, objPara.Port);
-      PVSPropertyBag[] mySegmentation = myGetSessions(liveTV);
+      PVSPropertyBag[] mySessions = myGetSessions(liveTV);
       PropertyBagHelper mySession = new PropertyBagHelper();
       BTVDispatcher dispatcher = new BTVDispatcher(objPara.HostName, objPara.Port);
-      PVSPropertyBag[] mySegmentation2 = myGetActiveRecordings(dispatcher);
+      PVSPropertyBag[] myActiveRecordings = myGetActiveRecordings(dispatcher);
       setTunerRec(false, "");
-      if ((mySegmentation.Length + mySegmentation2.Length)!=0)
+      if ((mySessions.Length + myActiveRecordings.Length)!=0)
       { 
         // Combo index 0 of the tuner list is not a tuner (tunerName shows "  -" for it), so combo
         // index = tuner index + 1. For example, rank 0 gives combo 1 and SourceIndex "0".
-        int segments=-1;
-        foreach (PVSPropertyBag aSegment in mySegmentation)
+        int comboIndex=-1;
+        foreach (PVSPropertyBag aSession in mySessions)
         {
-          mySession = new PropertyBagHelper (aSegment);
-          segments= TunerBag.Rank(mySession, "VideoDeviceFriendlyName+") + 1;
-          if (currentSessionBag["SourceIndex"]=="-2" || (currentSessionBag["Type"]!="Browsing" && segments==cboxSignalTuner.SelectedIndex))
+          mySession = new PropertyBagHelper (aSession);
+          comboIndex= TunerBag.Rank(mySession, "VideoDeviceFriendlyName+") + 1;
+          if (currentSessionBag["SourceIndex"]=="-2" || (currentSessionBag["Type"]!="Browsing" && comboIndex==cboxSignalTuner.SelectedIndex))
           { 
-            cboxSignalTuner.SelectedIndex=segments;
+            cboxSignalTuner.SelectedIndex=comboIndex;
             currentSessionBag=mySession;
             currentSessionBag["Type"]="LiveTV";
-            currentSessionBag["SourceIndex"]=Convert.ToString(segments-1);
+            currentSessionBag["SourceIndex"]=Convert.ToString(comboIndex-1);
             // Throws if the session has no valid GUID.
             Guid myGuid= new Guid(currentSessionBag["GUID"]);
             // The lineup must be chosen and its channels filled before the channel index can be
             // looked up in it.
-            cboxSignalLineup.SelectedIndex= LineupBag.Rank(TunerBag[segments-1],"UserLineup");
+            cboxSignalLineup.SelectedIndex= LineupBag.Rank(TunerBag[comboIndex-1],"UserLineup");
             Fill_SignalChannel(LineupsBag[cboxSignalLineup.SelectedIndex]);
             currentSessionBag["UniqueChannelID"]= myGetChannel( myGuid, liveTV);
             cboxSignalChannel.SelectedIndex= LineupsBag[cboxSignalLineup.SelectedIndex].Rank(currentSessionBag["UniqueChannelID"],"UniqueChannelID");
@@ -214,20 +214,20 @@ namespace BTV_Negociator
             return;
           }
         }
-        foreach (PVSPropertyBag aSegment in mySegmentation2)
+        foreach (PVSPropertyBag aRecording in myActiveRecordings)
         {
-          mySession = new PropertyBagHelper (aSegment);
-          segments= Convert.ToInt32(mySession["SourceIndex"]) + 1;
-          if ((currentSessionBag["Type"]!="Browsing" && cboxSignalTuner.SelectedIndex==segments) || currentSessionBag["SourceIndex"]=="-2")
+          mySession = new PropertyBagHelper (aRecording);
+          comboIndex= Convert.ToInt32(mySession["SourceIndex"]) + 1;
+          if ((currentSessionBag["Type"]!="Browsing" && cboxSignalTuner.SelectedIndex==comboIndex) || currentSessionBag["SourceIndex"]=="-2")
           {
             if (currentSessionBag["SourceIndex"]=="-2") //   Start
-              cboxSignalTuner.SelectedIndex=segments;
+              cboxSignalTuner.SelectedIndex=comboIndex;
 
             // The recording bag is copied before Type and SourceIndex are overwritten.
             currentSessionBag =Utils.copyMyBag( mySession);
             currentSessionBag["Type"]="Recording";
-            currentSessionBag["SourceIndex"]=Convert.ToString(segments-1);
-            cboxSignalLineup.SelectedIndex= LineupBag.Rank(TunerBag[segments-1],"UserLineup");
+            currentSessionBag["SourceIndex"]=Convert.ToString(comboIndex-1);
+            cboxSignalLineup.SelectedIndex= LineupBag.Rank(TunerBag[comboIndex-1],"UserLineup");
             Fill_SignalChannel(LineupsBag[cboxSignalLineup.SelectedIndex]);
             cboxSignalChannel.SelectedIndex= LineupsBag[cboxSignalLineup.SelectedIndex].Rank(currentSessionBag["UniqueChannelID"],"UniqueChannelID");
             signalTimer.Start();
@@ -250,21 +250,21 @@ namespace BTV_Negociator
     { 
       // Am I browsing?
       BTVSettings myBTVSettings = new BTVSettings (objPara.HostName, objPara.Port);
-      int tempInt=-1;
+      int channelIndex=-1;
       string myChannel= myGetProperty(myBTVSettings, "CurrentChannel");
       // Throws if SourceIndex is not a number.
       if( Convert.ToInt32(currentSessionBag["SourceIndex"])<=-1)
       { // No I'm not
         if (cboxSignalChannel.SelectedIndex ==-1)
         {
-          tempInt= ChannelsBag.Rank(myChannel,"UniqueChannelID");
-          if (tempInt==-1)
+          channelIndex= ChannelsBag.Rank(myChannel,"UniqueChannelID");
+          if (channelIndex==-1)
           { currentSessionBag["UniqueChannelID"]= ChannelsBag[0]["UniqueChannelID"];
             cboxSignalChannel.SelectedIndex= 0;
           }
           else
           { currentSessionBag["UniqueChannelID"]= myChannel;
-            cboxSignalChannel.SelectedIndex= tempInt;
+            cboxSignalChannel.SelectedIndex= channelIndex;
           }
         }
       }
@@ -278,14 +278,14 @@ namespace BTV_Negociator
           currentSessionBag["UniqueChannelID"]= LineupsBag[cboxSignalLineup.SelectedIndex][cboxSignalChannel.SelectedIndex]["UniqueChannelID"];
         else
         {
-          tempInt= LineupsBag[cboxSignalLineup.SelectedIndex].Rank(myChannel,"UniqueChannelID");
-          if (tempInt==-1)
+          channelIndex= LineupsBag[cboxSignalLineup.SelectedIndex].Rank(myChannel,"UniqueChannelID");
+          if (channelIndex==-1)
           { currentSessionBag["UniqueChannelID"]= LineupsBag[cboxSignalLineup.SelectedIndex][0]["UniqueChannelID"];
             cboxSignalChannel.SelectedIndex= 0;
           }
           else
           { currentSessionBag["UniqueChannelID"]= myChannel;
-            cboxSignalChannel.SelectedIndex= tempInt;
+            cboxSignalChannel.SelectedIndex= channelIndex;
           }
         }
       } 
@@ -736,7 +736,7 @@ namespace BTV_Negociator
    #endregion
    
     // NegociatorLive.cs Utilities -----------------------
-    #region PowerPoint
+    #region Recording
 
     private void addItemToRecord(string newFrequency, ListViewItem lvItem, string jobGUID,
       string myRecording, int offset1, int offset2)
