@@ -127,10 +127,10 @@ public class Utils
     /// <return>YYYYMMDD</return> The "formatted" database date
     public static long DateToStartDate(string textDate)
     {
-        DateTime DateTime2 = DateTime.FromFileTimeUtc(System.Convert.ToInt64(textDate));
-        DateTime2 = DateTime2.ToLocalTime();
+        DateTime dt = DateTime.FromFileTimeUtc(System.Convert.ToInt64(textDate));
+        dt = dt.ToLocalTime();
 
-        return System.Convert.ToInt32(DateTime2.ToString("yyyyMMdd"));
+        return System.Convert.ToInt32(dt.ToString("yyyyMMdd"));
     }
     /// <summary>
     /// Converts a start date (long value) to a date start time string
@@ -230,7 +230,7 @@ public class Utils
     /// <param name="textToFix">Text string w/ or w/o a Commma</param>
     public static string FixDecimal(string textToFix)
     {
-        String mySeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToString();
+        String mySeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
 
         // A dot and a comma are both made the current culture's separator; any thousands
         // separators get swapped along with them.
@@ -649,15 +649,15 @@ public class Utils
         // The bold variant is 1.5 points larger and prefers Bold, then Italic, then Regular.
         if (fontCombo.SelectedFontFamily.IsStyleAvailable(FontStyle.Bold))
         {
-            return new Font(fontCombo.SelectedFontFamily, oldFont.SizeInPoints + (float)1.5, FontStyle.Bold);
+            return new Font(fontCombo.SelectedFontFamily, oldFont.SizeInPoints + 1.5f, FontStyle.Bold);
         }
         else if (fontCombo.SelectedFontFamily.IsStyleAvailable(FontStyle.Italic))
         {
-            return new Font(fontCombo.SelectedFontFamily, oldFont.SizeInPoints + (float)1.5, FontStyle.Italic);
+            return new Font(fontCombo.SelectedFontFamily, oldFont.SizeInPoints + 1.5f, FontStyle.Italic);
         }
         else if (fontCombo.SelectedFontFamily.IsStyleAvailable(FontStyle.Regular))
         {
-            return new Font(fontCombo.SelectedFontFamily, oldFont.SizeInPoints + (float)1.5, FontStyle.Regular);
+            return new Font(fontCombo.SelectedFontFamily, oldFont.SizeInPoints + 1.5f, FontStyle.Regular);
         }
         else
         {
@@ -701,19 +701,19 @@ public class Utils
         try
         {
             // Size is 1.5 points above the old font, with Bold tried first.
-            return new Font(fontName, oldFont.SizeInPoints + (float)1.5, FontStyle.Bold);
+            return new Font(fontName, oldFont.SizeInPoints + 1.5f, FontStyle.Bold);
         }
         catch
         {
             try
             {
-                return new Font(fontName, oldFont.SizeInPoints + (float)1.5, FontStyle.Italic);
+                return new Font(fontName, oldFont.SizeInPoints + 1.5f, FontStyle.Italic);
             }
             catch
             {
                 try
                 {
-                    return new Font(fontName, oldFont.SizeInPoints + (float)1.5);
+                    return new Font(fontName, oldFont.SizeInPoints + 1.5f);
                 }
                 catch
                 {
@@ -908,7 +908,6 @@ public class Utils
     /// <param name="myListView">myListView.Items.Add(myItem);</param>
     public static void lvTextChannel(PropertyBagHelper bagHelper, Int32 Index, ListView myListView)
     {
-		String tempChannel = bagHelper["Channel"];
 
         ListViewItem myItem = new ListViewItem();
         myItem.Text = bagHelper["Channel"];
@@ -1272,7 +1271,7 @@ public class Utils
         PropertyBagHelper[] myBag = new PropertyBagHelper[lineupElements.Count];
         bool test = true;
         int count = 0;
-        int count2 = 0;
+        int foundProperties = 0;
 
         foreach (XmlNode lineup in lineupElements)
         {
@@ -1288,30 +1287,30 @@ public class Utils
                         if (display.InnerText == "Guid")
                         {
                             oneLineup["Guid"] = display.NextSibling.InnerText;
-                            count2 += 1;
+                            foundProperties += 1;
                         }
                         else if (display.InnerText == "Name")
                         {
                             oneLineup["Name"] = display.NextSibling.InnerText;
-                            count2 += 1;
+                            foundProperties += 1;
                         }
-                        // count2 reaching 2 means both wanted properties have been read. It is
+                        // foundProperties reaching 2 means both wanted properties have been read. It is
                         // reset after each lineup so the next one starts from zero.
-                        if (count2 == 2)
+                        if (foundProperties == 2)
                         {
                             break;
                         }
                     }
                     test = !test;
                 }
-                if (count2 == 2)
+                if (foundProperties == 2)
                 {
                     break;
                 }
             }
             myBag[count] = oneLineup;
             count += 1;
-            count2 = 0;
+            foundProperties = 0;
         }
         return myBag;
     }
@@ -1329,7 +1328,6 @@ public class Utils
         XmlElement baseElement = nameDocument.DocumentElement;
 
         XmlNodeList lineupElements = baseElement.ChildNodes;
-        Int32 count = lineupElements.Count;
 
         bool test = true;
         foreach (XmlNode lineup in lineupElements)
@@ -1800,13 +1798,13 @@ public class Utils
         // Returns the row position in a flattened list where each root is followed by its
         // children. At level 0, each earlier root adds its child count; at level 1, the children
         // of the roots before the parent are added.
-        int plusOne = node.Index + level;
+        int position = node.Index + level;
 
         switch (level)
         {
             case 0:
                 {
-                    while ((node = node.PrevNode) != null) plusOne += (node.Nodes.Count + level);
+                    while ((node = node.PrevNode) != null) position += (node.Nodes.Count + level);
                     break;
                 }
             case 1:
@@ -1814,7 +1812,7 @@ public class Utils
                     // For a child, the parent's earlier siblings are walked, each adding its child
                     // count plus 1 for its own row.
                     node = node.Parent;
-                    while ((node = node.PrevNode) != null) plusOne += (node.Nodes.Count + level);
+                    while ((node = node.PrevNode) != null) position += (node.Nodes.Count + level);
                     break;
                 }
             // Deeper levels are not adjusted and return only index + level.
@@ -1823,7 +1821,7 @@ public class Utils
                     break;
                 }
         }
-		return plusOne;
+		return position;
     }
 
     /// <summary>
@@ -1909,7 +1907,6 @@ public class Utils
         // The old file is renamed to .bak before the writer opens it, so a failed write leaves the
         // previous content in the backup.
         MoveFile(myFile);
-        XmlDocument nameDocument = new XmlDocument();
         XmlTextWriter xmlWriter = new XmlTextWriter(myFile, System.Text.Encoding.UTF8);
 
         xmlWriter.Formatting = Formatting.Indented;
@@ -1938,7 +1935,6 @@ public class Utils
     public static void SaveSearchToXMLFile(String myFile, SuperBag myBagAdvanced, SuperBag myBagChannelSearch, SuperBag myBagEpisode, SuperBag myBagKeyword, SuperBag myBagTitle)
     {
         MoveFile(myFile);
-        XmlDocument nameDocument = new XmlDocument();
         XmlTextWriter xmlWriter = new XmlTextWriter(myFile, System.Text.Encoding.UTF8);
 
         xmlWriter.Formatting = Formatting.Indented;
@@ -2054,7 +2050,7 @@ public class Utils
             {
                 // The Run value is the executable path followed by the startup folder with a
                 // trailing backslash, which setPath rebuilds at launch.
-                rk.SetValue("BTV-Negociator", Application.ExecutablePath.ToString() + " " + Application.StartupPath.ToString() + "\\");
+                rk.SetValue("BTV-Negociator", Application.ExecutablePath + " " + Application.StartupPath + "\\");
             }
             rk.Close();
         }

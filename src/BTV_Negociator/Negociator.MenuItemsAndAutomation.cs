@@ -197,8 +197,6 @@ namespace BTV_Negociator
                 return;
             }
             this.AddWait();
-            // The created helper is never stored.
-            new PropertyBagHelper();
             int pos = 0;
             foreach (ListViewItem item in lv.SelectedItems)
             {
@@ -235,7 +233,7 @@ namespace BTV_Negociator
             ListView lv = this.focusedListView();
             PropertyBagHelper bagHelper = new PropertyBagHelper();
             int pos = -1;
-            bool flag = false;
+            bool added = false;
             // Searches are loaded from file first so the new entries join the saved ones instead
             // of replacing them.
             if (!this.objState.Searched)
@@ -250,11 +248,11 @@ namespace BTV_Negociator
                 if (bagHelper["EPGID"].Substring(0, 2).ToLower() != "mv")
                 {
                     this.AddThisEpisodeSearch(bagHelper);
-                    flag = true;
+                    added = true;
                 }
             }
             // Searches are updated once after the loop, and only if at least one item was added.
-            if (flag)
+            if (added)
             {
                 this.UpdateSearches();
             }
@@ -282,7 +280,7 @@ namespace BTV_Negociator
             ListView lv = this.focusedListView();
             PropertyBagHelper bagHelper = new PropertyBagHelper();
             int pos = -1;
-            bool flag = false;
+            bool added = false;
             if (!this.objState.Searched)
             {
                 this.ReadSearchFromFile();
@@ -294,10 +292,10 @@ namespace BTV_Negociator
                 if (bagHelper["EPGID"].Substring(0, 2).ToLower() != "mv")
                 {
                     this.AddThisSerieSearch(bagHelper);
-                    flag = true;
+                    added = true;
                 }
             }
-            if (flag)
+            if (added)
             {
                 this.SaveSearchToFile();
             }
@@ -322,8 +320,8 @@ namespace BTV_Negociator
         /// </summary>
         private void miSearchExcludeResult(object sender, EventArgs e)
         {
-            TreeView twAdvanced = this.focusedTreeView();
-            TreeNode nd = twAdvanced.SelectedNode;
+            TreeView treeView = this.focusedTreeView();
+            TreeNode nd = treeView.SelectedNode;
             int pos = Utils.locateIndex(nd);
             // The parent node is the search itself; the selected node is one of its results.
             int nodePos = Utils.locateIndex(nd.Parent);
@@ -339,7 +337,7 @@ namespace BTV_Negociator
             }
             // Selection and detail box are cleared before the bag changes so they do not point at
             // a stale entry.
-            twAdvanced.SelectedNode = null;
+            treeView.SelectedNode = null;
             this.focusedListBox().Items.Clear();
             // The rebuilt search replaces the old entry at the same index, keeping the order of
             // searches.
@@ -821,26 +819,25 @@ namespace BTV_Negociator
         /// </summary>
         private string frequency(string typeOfRecording)
         {
-            string str;
-            if ((str = typeOfRecording) != null)
+            if (typeOfRecording != null)
             {
-                if (str == "ALWAYS")
+                if (typeOfRecording == "ALWAYS")
                 {
                     return this.objText.Always;
                 }
-                else if (str == "FIRSTRUN")
+                else if (typeOfRecording == "FIRSTRUN")
                 {
                     return this.objText.FirstRun;
                 }
-                else if (str == "ONCE")
+                else if (typeOfRecording == "ONCE")
                 {
                     return this.objText.Once;
                 }
-                else if (str == "NEVER")
+                else if (typeOfRecording == "NEVER")
                 {
                     return this.objText.Never;
                 }
-                else if (str == "RECENT")
+                else if (typeOfRecording == "RECENT")
                 {
                     return this.cbRecRecently.Text;
                 }
@@ -947,7 +944,7 @@ namespace BTV_Negociator
             PropertyBagHelper bagHelper = new PropertyBagHelper();
             string channel = "";
             string program = "";
-            uint gUProgress = this.myGetProgress(guideUpdater, out channel, out program);
+            uint progress = this.myGetProgress(guideUpdater, out channel, out program);
             // Times are FILETIME values in 100-nanosecond units, so 36000000000 is one hour.
             ulong now = Convert.ToUInt64(DateTime.Now.ToFileTime());
             this.myGetDataExtents(guideData);
@@ -958,13 +955,13 @@ namespace BTV_Negociator
             bagHelper["Duration"] = 36000000000L.ToString();
             // Progress under 100 means an update is running; the progress display is shown and the
             // timer follows it instead of starting another.
-            if (gUProgress < 100)
+            if (progress < 100)
             {
                 this.myLog("GUIDE_UPDATE: Cancelled, Guide update already in progress");
                 this.pbUpdate.Visible = true;
                 this.lblProgress.Visible = true;
-                this.lblProgress.Text = gUProgress.ToString() + "% - " + program;
-                this.pbUpdate.Value = Convert.ToInt32(gUProgress);
+                this.lblProgress.Text = progress.ToString() + "% - " + program;
+                this.pbUpdate.Value = Convert.ToInt32(progress);
                 this.btnUpdateGuide.Enabled = false;
                 this.objState.Updating = "Running";
                 this.guideTimer.Start();
@@ -1002,10 +999,10 @@ namespace BTV_Negociator
                 }
                 // Progress is read again after starting so the label shows the new update's
                 // status.
-                gUProgress = this.myGetProgress(guideUpdater, out channel, out program);
+                progress = this.myGetProgress(guideUpdater, out channel, out program);
                 this.pbUpdate.Visible = true;
                 this.lblProgress.Visible = true;
-                this.lblProgress.Text = gUProgress.ToString() + "% - " + program;
+                this.lblProgress.Text = progress.ToString() + "% - " + program;
                 this.pbUpdate.Value = 0;
                 this.btnUpdateGuide.Enabled = false;
                 this.objState.Updating = "Start";
@@ -1054,7 +1051,7 @@ namespace BTV_Negociator
                 // removed, so copies tied for the top are all kept.
                 if (kill["myRating"] != Utils.maxValue(kill["EPGID"], killArray))
                 {
-                    this.myLog(string.Concat(new string[] { "DUPLICATE: removing ", kill["DisplayTitle"], " at ", Utils.DateToText(kill["Start"]), " on channel ", kill["Channel"], "." }));
+                    this.myLog("DUPLICATE: removing " + kill["DisplayTitle"] + " at " + Utils.DateToText(kill["Start"]) + " on channel " + kill["Channel"] + ".");
                     myArray.Add(kill);
                 }
             }
@@ -1093,7 +1090,7 @@ namespace BTV_Negociator
                         // airings the server may pick.
                         if ((conflict["Color"] == "OrangeRed") && (conflict["EPGID"].Substring(0, 2).ToLower() == "mv"))
                         {
-                            this.myLog(string.Concat(new string[] { "CONFLICT: changing to always ", conflict["DisplayTitle"], " at ", Utils.DateToText(conflict["Start"]), " on channel ", conflict["Channel"], "." }));
+                            this.myLog("CONFLICT: changing to always " + conflict["DisplayTitle"] + " at " + Utils.DateToText(conflict["Start"]) + " on channel " + conflict["Channel"] + ".");
                             conflict["EPGRepeat"] = "ALWAYS";
                             this.addItemToRecord(conflict, "Change");
                             changed = true;
@@ -1112,12 +1109,12 @@ namespace BTV_Negociator
                     do
                     {
                         changed = false;
-                        foreach (PropertyBagHelper conflict2 in this.ConflictBag)
+                        foreach (PropertyBagHelper conflict in this.ConflictBag)
                         {
-                            if (conflict2["Color"] == "Blue")
+                            if (conflict["Color"] == "Blue")
                             {
-                                myBagArray = new PVSPropertyBag[] { this.cleanupUpBag(Utils.copyMyBag(conflict2)) };
-                                this.myLog(string.Concat(new string[] { "CONFLICT2: removing duplicate ", conflict2["DisplayTitle"], " at ", Utils.DateToText(conflict2["Start"]), " on channel ", conflict2["Channel"], "." }));
+                                myBagArray = new PVSPropertyBag[] { this.cleanupUpBag(Utils.copyMyBag(conflict)) };
+                                this.myLog("CONFLICT2: removing duplicate " + conflict["DisplayTitle"] + " at " + Utils.DateToText(conflict["Start"]) + " on channel " + conflict["Channel"] + ".");
                                 this.removeJobByBag(myBagArray, "Upcoming");
                                 changed = true;
                                 break;
@@ -1131,9 +1128,9 @@ namespace BTV_Negociator
                     while (changed);
                     // Red and OrangeRed conflicts are tried first; one success restarts the whole
                     // pass.
-                    foreach (PropertyBagHelper conflict3 in this.ConflictBag)
+                    foreach (PropertyBagHelper conflict in this.ConflictBag)
                     {
-                        if (((conflict3["Color"] == "Red") || (conflict3["Color"] == "OrangeRed")) && this.solveConflicts(conflict3, "3"))
+                        if (((conflict["Color"] == "Red") || (conflict["Color"] == "OrangeRed")) && this.solveConflicts(conflict, "3"))
                         {
                             retry = true;
                             break;
@@ -1142,9 +1139,9 @@ namespace BTV_Negociator
                     // Other colors are tried only when no red conflict could be solved.
                     if (!retry)
                     {
-                        foreach (PropertyBagHelper conflict4 in this.ConflictBag)
+                        foreach (PropertyBagHelper conflict in this.ConflictBag)
                         {
-                            if (((conflict4["Color"] != "Red") && (conflict4["Color"] != "OrangeRed")) && this.solveConflicts(conflict4, "4"))
+                            if (((conflict["Color"] != "Red") && (conflict["Color"] != "OrangeRed")) && this.solveConflicts(conflict, "4"))
                             {
                                 retry = true;
                                 break;

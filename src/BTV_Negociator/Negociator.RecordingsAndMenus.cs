@@ -125,9 +125,9 @@ namespace BTV_Negociator
 			{
 				PropertyBagHelper myRecording = new PropertyBagHelper();
 				// Assumes ChannelsBag holds at least one channel; the placeholder uses the first.
-				PropertyBagHelper myChannel = (PropertyBagHelper)ChannelsBag[0];
+				PropertyBagHelper myChannel = ChannelsBag[0];
 				Guid g = System.Guid.NewGuid();
-				int retCode = 1;
+				int priority = 1;
 				// Set one year ahead with a 10 minute duration so the placeholder stays in the
 				// schedule without ever recording soon.
 				DateTime NextYear = System.DateTime.Now.AddYears(1);
@@ -147,7 +147,7 @@ namespace BTV_Negociator
 				myRecording["TimeParameterYear"] = NextYear.Year.ToString();
 				myRecording["Duration"] = "10"; 
 				myRecording["DisplayTitle"] = objText.AConflictExists;
-				myAddRecordingJob(myRecording.ToPropertyBag(), retCode, MyScheduler);
+				myAddRecordingJob(myRecording.ToPropertyBag(), priority, MyScheduler);
 			}
 		}
 
@@ -169,7 +169,7 @@ namespace BTV_Negociator
 				{
 					// Start is a UTC file time, so it compares directly with
 					// DateTime.Now.ToFileTimeUtc().
-					if (Convert.ToInt64(tmpBagHelper["Start"]) > Convert.ToInt64(System.DateTime.Now.ToFileTimeUtc()))
+					if (Convert.ToInt64(tmpBagHelper["Start"]) > System.DateTime.Now.ToFileTimeUtc())
 					{
 						if (!ChannelsBag.IsHidden(tmpBagHelper["UniqueChannelID"]))
 						{
@@ -492,7 +492,7 @@ namespace BTV_Negociator
 					else if(nodelevel > 0)
 					{
 						// Start is a UTC file time; past episodes cannot be recorded once.
-						if (Convert.ToInt64(MyPB["Start"]) < Convert.ToInt64(System.DateTime.Now.ToFileTimeUtc()))
+						if (Convert.ToInt64(MyPB["Start"]) < System.DateTime.Now.ToFileTimeUtc())
 						{
 							// this is a old episode - no Once recording.
 							miSearchRecOnce.Visible = false;

@@ -326,7 +326,6 @@ namespace BTV_Negociator
 		private void ReColor_Dup()
 		{
 			DuplicatesListView.ForeColor = BlockedListView.ForeColor;
-			ListView myLV = new ListView();
 			int i = -1;
 			int j = 0;
 
@@ -506,7 +505,7 @@ namespace BTV_Negociator
 					if (!bSkip)
 					{
 						// Only airings that have not started yet are returned.
-						if (Convert.ToInt64(confHelper["Start"]) > Convert.ToInt64(DateTime.Now.ToFileTime().ToString()))
+						if (Convert.ToInt64(confHelper["Start"]) > DateTime.Now.ToFileTime())
 						{
 							// Green means this airing is scheduled, DimGray means the series is
 							// scheduled or recent but not this EPGID, and Black means never
