@@ -386,7 +386,7 @@ namespace BTV_Negociator {
             this.miConfBlock = new System.Windows.Forms.MenuItem();
             this.miConfChange = new System.Windows.Forms.MenuItem();
             this.miConfAnyChannel = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.miConfDoNothing = new System.Windows.Forms.MenuItem();
             this.miConfIgnore = new System.Windows.Forms.MenuItem();
             this.miConfEp = new System.Windows.Forms.MenuItem();
             this.miConfEpTemp = new System.Windows.Forms.MenuItem();
@@ -406,7 +406,7 @@ namespace BTV_Negociator {
             this.miRecAddThisSerie = new System.Windows.Forms.MenuItem();
             this.miMassRecord = new System.Windows.Forms.MenuItem();
             this.miRecRemove = new System.Windows.Forms.MenuItem();
-            this.menuItem6 = new System.Windows.Forms.MenuItem();
+            this.miRecDoNothing = new System.Windows.Forms.MenuItem();
             this.cmAlternatives = new System.Windows.Forms.ContextMenu();
             this.miAltAdd = new System.Windows.Forms.MenuItem();
             this.miAltAddAlways = new System.Windows.Forms.MenuItem();

@@ -404,7 +404,7 @@ namespace BTV_Negociator
 				this.miConfBlock,
 				this.miConfChange,
 				this.miConfAnyChannel,
-				this.menuItem2,
+				this.miConfDoNothing,
 				this.miConfIgnore
 			});
 			//
@@ -426,11 +426,11 @@ namespace BTV_Negociator
 			this.miConfAnyChannel.Text = "Change to: any channel";
 			this.miConfAnyChannel.Click += new System.EventHandler(this.miChangeRecording);
 			//
-			// menuItem2
+			// miConfDoNothing
 			//
-			this.menuItem2.Index = 3;
-			this.menuItem2.Text = "Do &nothing";
-			this.menuItem2.Click += new System.EventHandler(this.doNothing);
+			this.miConfDoNothing.Index = 3;
+			this.miConfDoNothing.Text = "Do &nothing";
+			this.miConfDoNothing.Click += new System.EventHandler(this.doNothing);
 			//
 			// miConfIgnore
 			//
@@ -480,7 +480,7 @@ namespace BTV_Negociator
 				this.miRecEpisodeSearch,
 				this.miMassRecord,
 				this.miRecRemove,
-				this.menuItem6
+				this.miRecDoNothing
 			});
 			//
 			// miRecAlways
@@ -568,11 +568,11 @@ namespace BTV_Negociator
 			this.miRecRemove.Text = "&Remove this job";
 			this.miRecRemove.Click += new System.EventHandler(this.miRemoveJob);
 			//
-			// menuItem6
+			// miRecDoNothing
 			//
-			this.menuItem6.Index = 9;
-			this.menuItem6.Text = "Do &nothing";
-			this.menuItem6.Click += new System.EventHandler(this.doNothing);
+			this.miRecDoNothing.Index = 9;
+			this.miRecDoNothing.Text = "Do &nothing";
+			this.miRecDoNothing.Click += new System.EventHandler(this.doNothing);
 			//
 			// cmAlternatives
 			//

@@ -158,9 +158,9 @@ namespace BTV_Negociator
                         case "description": objText.Description = strLanguageline[1] + ": "; cbAdvDescription.Text = strLanguageline[1]; break;
                         case "deselectall": miChannelDeselect.Text = strLanguageline[1]; miEpiRemDeselect.Text = strLanguageline[1]; break;
                         case "donations": lblDonations.Text = strLanguageline[1] + ": "; break;
-                        // menuItem2 and menuItem6 take the same caption as the other "do nothing"
+                        // miConfDoNothing and miRecDoNothing take the same caption as the other "do nothing"
                         // items.
-                        case "donothing": menuItem2.Text = strLanguageline[1]; menuItem6.Text = strLanguageline[1]; miAltDoNothing.Text = strLanguageline[1]; miSearchDoNothing.Text = strLanguageline[1]; miEpiRemNothing.Text = strLanguageline[1]; miChannelDoNothing.Text = strLanguageline[1]; break;
+                        case "donothing": miConfDoNothing.Text = strLanguageline[1]; miRecDoNothing.Text = strLanguageline[1]; miAltDoNothing.Text = strLanguageline[1]; miSearchDoNothing.Text = strLanguageline[1]; miEpiRemNothing.Text = strLanguageline[1]; miChannelDoNothing.Text = strLanguageline[1]; break;
                         case "duplicates": tabDuplicates.Text = strLanguageline[1]; break;
                         case "duration": colAltDuration.Text = strLanguageline[1]; colBloDuration.Text = strLanguageline[1]; colConfDuration.Text = strLanguageline[1]; colDupDuration.Text = strLanguageline[1]; colLibDuration.Text = strLanguageline[1]; colRecentDuration.Text = strLanguageline[1]; colRejDuration.Text = strLanguageline[1]; colRecDuration.Text = strLanguageline[1]; colUpDuration.Text = strLanguageline[1]; break;
                         case "earlierrecording": rbEarly.Text = strLanguageline[1]; break;

@@ -90,14 +90,14 @@ namespace BTV_Negociator
 		/// MenuItem Click events.
 		/// </summary>
 		private System.Windows.Forms.ContextMenu cmConflict;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem miConfDoNothing;
 		private System.Windows.Forms.TabPage tabRecordings;
 		private System.Windows.Forms.ColumnHeader colRecTitle;
 		private System.Windows.Forms.ColumnHeader colRecChannel;
 		private System.Windows.Forms.ColumnHeader colRecFrequency;
 		private System.Windows.Forms.ListView RecordingsListView;
 		private System.Windows.Forms.ContextMenu cmRecordings;
-		private System.Windows.Forms.MenuItem menuItem6;
+		private System.Windows.Forms.MenuItem miRecDoNothing;
 		private System.Windows.Forms.TabPage tabRecent;
 		private System.Windows.Forms.ListView RecentListView;
 		private System.Windows.Forms.ColumnHeader colRecentDate;

@@ -41,7 +41,7 @@ namespace Melmetec.Classes {
             set { prConnected = value; }
         }
 
-        /// <summary>Number of refreshes since the start.</summary>
+        /// <summary>Number of layout events since the start.</summary>
         public int Count {
             get { return prCount; }
             set { prCount = value; }
