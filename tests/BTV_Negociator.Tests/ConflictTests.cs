@@ -4,11 +4,11 @@ namespace BTV_Negociator.Tests
     using System.Windows.Forms;
     using Xunit;
 
-    /// <summary>J3 and J4: conflicts, their alternatives, auto-solve and duplicate removal.</summary>
+    /// <summary>Conflicts, their alternatives, auto-solve and duplicate removal.</summary>
     public class ConflictTests
     {
         [Fact]
-        public void J3_ASafeAlternativeReplacesTheConflictingAiring()
+        public void ASafeAlternativeReplacesTheConflictingAiring()
         {
             Program.Sta(() =>
             {
@@ -47,7 +47,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J3_AnIgnoredConflictStaysIgnoredOnce()
+        public void AnIgnoredConflictStaysIgnoredOnce()
         {
             Program.Sta(() =>
             {
@@ -64,7 +64,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J4_AutoSolveAndDuplicateRemovalLeaveNeither()
+        public void AutoSolveAndDuplicateRemovalLeaveNeither()
         {
             Program.Sta(() =>
             {
@@ -79,7 +79,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J4_AutoSolveAloneRemovesTheDuplicatePartnerOfAConflict()
+        public void AutoSolveAloneRemovesTheDuplicatePartnerOfAConflict()
         {
             Program.Sta(() =>
             {

@@ -8,11 +8,11 @@ namespace BTV_Negociator.Tests
     using System.Windows.Forms;
     using Xunit;
 
-    /// <summary>J12: the NetFlix queue read through the feed stand-in, set as the proxy.</summary>
+    /// <summary>The NetFlix queue read through the feed stand-in, set as the proxy.</summary>
     public class FeedTests
     {
         [Fact]
-        public void J12_TheNetFlixFeedFillsItsTreeAndAMissingFeedLeavesItAsItWas()
+        public void TheNetFlixFeedFillsItsTreeAndAMissingFeedLeavesItAsItWas()
         {
             string feeds = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(Path.Combine(feeds, "rss.netflix.com"));

@@ -5,11 +5,11 @@ namespace BTV_Negociator.Tests
     using System.Windows.Forms;
     using Xunit;
 
-    /// <summary>J15: the guide update and the reboot after it.</summary>
+    /// <summary>The guide update and the reboot after it.</summary>
     public class GuideTests
     {
         [Fact]
-        public void J15_AnUpdateRunsToSuccessAndASecondWithinTheHourIsDeclined()
+        public void AnUpdateRunsToSuccessAndASecondWithinTheHourIsDeclined()
         {
             Program.Sta(() =>
             {
@@ -29,7 +29,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J15_TheRebootIsCancelledByARecordingWithin15MinutesAndRequestedWithout()
+        public void TheRebootIsCancelledByARecordingWithin15MinutesAndRequestedWithout()
         {
             Program.Sta(() =>
             {

@@ -5,7 +5,7 @@ namespace BTV_Negociator.Tests
     using Melmetec.Classes;
     using Xunit;
 
-    /// <summary>J7, J8 and J9: the menus of the recording lists and of the library.</summary>
+    /// <summary>The menus of the recording lists and of the library.</summary>
     public class ListTests
     {
         private static void Click(Negociator form, string menuItem)
@@ -14,7 +14,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J7_APriorityChangeMovesTheJobInProgrammed()
+        public void APriorityChangeMovesTheJobInProgrammed()
         {
             Program.Sta(() =>
             {
@@ -33,7 +33,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J8_BlockUnblockRecentAndForceKeepTheirRows()
+        public void BlockUnblockRecentAndForceKeepTheirRows()
         {
             Program.Sta(() =>
             {
@@ -68,7 +68,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J9_ToggleWatchedResetToFirstAiringAndDeleteChangeTheLibrary()
+        public void ToggleWatchedResetToFirstAiringAndDeleteChangeTheLibrary()
         {
             Program.Sta(() =>
             {

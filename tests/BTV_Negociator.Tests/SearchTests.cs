@@ -5,7 +5,7 @@ namespace BTV_Negociator.Tests
     using System.Windows.Forms;
     using Xunit;
 
-    /// <summary>J5, J10 and J11: guide searches, favourite channels and the channel browser.</summary>
+    /// <summary>Guide searches, favourite channels and the channel browser.</summary>
     public class SearchTests
     {
         private const string NightOwls = "<A ch=\"2000000000000003\" id=\"SH7200720000\" at=\"4 23:00\" min=\"60\" title=\"Night Owls\"/>";
@@ -17,7 +17,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J5_ATitleSearchListsTheProgrammeAndRecordsItFromItsTree()
+        public void ATitleSearchListsTheProgrammeAndRecordsItFromItsTree()
         {
             Program.Sta(() =>
             {
@@ -92,7 +92,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J10_AFavouriteChannelLastsAcrossARestart()
+        public void AFavouriteChannelLastsAcrossARestart()
         {
             Program.Sta(() =>
             {
@@ -107,7 +107,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J11_TheChannelBrowserListsAChannelsComingProgrammes()
+        public void TheChannelBrowserListsAChannelsComingProgrammes()
         {
             Program.Sta(() =>
             {

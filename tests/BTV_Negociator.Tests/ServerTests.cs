@@ -7,11 +7,11 @@ namespace BTV_Negociator.Tests
     using BeyondTVLibrary;
     using Xunit;
 
-    /// <summary>J13, J14 and J19 to J21: tuner tab, server settings, language, legacy import, server log.</summary>
+    /// <summary>Tuner tab, server settings, language, legacy import, server log.</summary>
     public class ServerTests
     {
         [Fact]
-        public void J13_TheTunerTabShowsTheSessionsProgrammeAndChangesItsChannel()
+        public void TheTunerTabShowsTheSessionsProgrammeAndChangesItsChannel()
         {
             Program.Sta(() =>
             {
@@ -29,7 +29,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J14_AServerSettingIsSavedAndANonNumberRefused()
+        public void AServerSettingIsSavedAndANonNumberRefused()
         {
             Program.Sta(() =>
             {
@@ -49,7 +49,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J19_ALanguageAppliesAtOnceAndAMissingOneFallsBackToEnglish()
+        public void ALanguageAppliesAtOnceAndAMissingOneFallsBackToEnglish()
         {
             Program.Sta(() =>
             {
@@ -70,7 +70,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J20_LegacyFilesAreImportedOnceAndRenamed()
+        public void LegacyFilesAreImportedOnceAndRenamed()
         {
             Program.Sta(() =>
             {
@@ -89,7 +89,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J21_TheConflictWarningIsLoggedWhileAConflictExistsAndDismissedAfter()
+        public void TheConflictWarningIsLoggedWhileAConflictExistsAndDismissedAfter()
         {
             Program.Sta(() =>
             {

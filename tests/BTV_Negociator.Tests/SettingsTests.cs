@@ -7,11 +7,11 @@ namespace BTV_Negociator.Tests
     using Melmetec.Classes;
     using Xunit;
 
-    /// <summary>J1, J6 and J16: settings that act and last from one start to the next.</summary>
+    /// <summary>Settings that act and last from one start to the next.</summary>
     public class SettingsTests
     {
         [Fact]
-        public void J16_AColourAFontSizeAndTheDailyUpdateTimeLastAcrossARestart()
+        public void AColourAFontSizeAndTheDailyUpdateTimeLastAcrossARestart()
         {
             Program.Sta(() =>
             {
@@ -28,7 +28,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J1_MaxSearchAndRefreshSetInParametersActAfterARestart()
+        public void MaxSearchAndRefreshSetInParametersActAfterARestart()
         {
             Program.Sta(() =>
             {
@@ -57,7 +57,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J1_CancelBringsBackTheSavedParameters()
+        public void CancelBringsBackTheSavedParameters()
         {
             Program.Sta(() =>
             {
@@ -71,7 +71,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J6_AutoRecordOnceMakesAJobOfASavedSearchResult()
+        public void AutoRecordOnceMakesAJobOfASavedSearchResult()
         {
             Program.Sta(() =>
             {

@@ -3,11 +3,11 @@ namespace BTV_Negociator.Tests
     using System.Windows.Forms;
     using Xunit;
 
-    /// <summary>J1, J2, J17 and J18: the start, the connection, the lists it fills from the tests' server data, the log and the tray.</summary>
+    /// <summary>The start, the connection, the lists it fills from the tests' server data, the log and the tray.</summary>
     public class StartTests
     {
         [Fact]
-        public void J1_TheRightPasswordConnectsAndAWrongOneShowsTheParameters()
+        public void TheRightPasswordConnectsAndAWrongOneShowsTheParameters()
         {
             Program.Sta(() =>
             {
@@ -26,7 +26,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J2_TheListsHoldWhatTheServerDataImplies()
+        public void TheListsHoldWhatTheServerDataImplies()
         {
             Program.Sta(() =>
             {
@@ -62,7 +62,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J17_ALogLineIsListedOnlyWhileKeepALogFileIsTicked()
+        public void ALogLineIsListedOnlyWhileKeepALogFileIsTicked()
         {
             Program.Sta(() =>
             {
@@ -76,7 +76,7 @@ namespace BTV_Negociator.Tests
         }
 
         [Fact]
-        public void J18_TheTrayMenuHidesAndShowsTheWindow()
+        public void TheTrayMenuHidesAndShowsTheWindow()
         {
             Program.Sta(() =>
             {
