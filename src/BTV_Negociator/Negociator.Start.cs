@@ -154,12 +154,9 @@ namespace BTV_Negociator
 			// Local file time is compared with the guide updater's value. The check assumes both
 			// use the same time base.
 			ulong currentTime = Convert.ToUInt64(DateTime.Now.ToFileTime());
-			ulong myBitMask;
-			// This mask is all ones, so the AND operations below leave the values unchanged.
-			myBitMask = ~((System.UInt64)0);
-			ulong myDataExtents = myGetDataExtents(myGuideData) & myBitMask;
-			ulong mylastUpdateTime = (myGetLastUpdateTime(myGuideData) & myBitMask);
-			ulong myNextTimeToRun = (myGetNextUpdate(myGuideUpdater) & myBitMask);
+			ulong myDataExtents = myGetDataExtents(myGuideData);
+			ulong mylastUpdateTime = myGetLastUpdateTime(myGuideData);
+			ulong myNextTimeToRun = myGetNextUpdate(myGuideUpdater);
 			lblLastDayData.Text = Utils.DateToText(myDataExtents.ToString());
 			lblLastGuideDate.Text = Utils.DateToText(mylastUpdateTime.ToString());
 			// A zero or past next-run time is shown as "never" rather than as a stale date.
