@@ -495,8 +495,8 @@ namespace BTV_Negociator
 						{
 							// First run means the original air date is within 7 days either side
 							// of this airing.
-							long lNumD = (DateTime.ParseExact(confHelper["OriginalAirDate"], "yyyyMMdd", null) - DateTime.ParseExact(Utils.DateToStartDate(confHelper["Start"]).ToString(), "yyyyMMdd", null)).Days;
-							if (lNumD < -7 || lNumD > 7)
+							long diffDays = (DateTime.ParseExact(confHelper["OriginalAirDate"], "yyyyMMdd", null) - DateTime.ParseExact(Utils.DateToStartDate(confHelper["Start"]).ToString(), "yyyyMMdd", null)).Days;
+							if (diffDays < -7 || diffDays > 7)
 							{
 								bSkip = true;
 							}
