@@ -1294,8 +1294,8 @@ public class Utils
                             oneLineup["Name"] = display.NextSibling.InnerText;
                             foundProperties += 1;
                         }
-                        // foundProperties reaching 2 means both wanted properties have been read. It is
-                        // reset after each lineup so the next one starts from zero.
+                        // foundProperties reaching 2 means both wanted properties have been read.
+                        // It is reset after each lineup so the next one starts from zero.
                         if (foundProperties == 2)
                         {
                             break;

@@ -123,7 +123,7 @@ namespace BTV_Negociator
                         case "blockedbyuser": cbBlockedByUser.Text = strLanguageline[1]; break;
                         case "blockit": miConfBlock.Text = strLanguageline[1]; break;
                         case "browser": tabBrowser.Text = strLanguageline[1]; break;
-                        // The version number appended here is a fixed literal and does not come
+                        // The version number appended here comes from the version constant, not
                         // from the language file.
                         case "btvnegociator": this.Text = strLanguageline[1]; myNotifyIcon.Text = strLanguageline[1]; lblVersion.Text = strLanguageline[1] + ": " + version; break;
                         // lblServerVer gets ": " appended so that a value can follow it.
@@ -158,8 +158,8 @@ namespace BTV_Negociator
                         case "description": objText.Description = strLanguageline[1] + ": "; cbAdvDescription.Text = strLanguageline[1]; break;
                         case "deselectall": miChannelDeselect.Text = strLanguageline[1]; miEpiRemDeselect.Text = strLanguageline[1]; break;
                         case "donations": lblDonations.Text = strLanguageline[1] + ": "; break;
-                        // miConfDoNothing and miRecDoNothing take the same caption as the other "do nothing"
-                        // items.
+                        // miConfDoNothing and miRecDoNothing take the same caption as the other
+                        // "do nothing" items.
                         case "donothing": miConfDoNothing.Text = strLanguageline[1]; miRecDoNothing.Text = strLanguageline[1]; miAltDoNothing.Text = strLanguageline[1]; miSearchDoNothing.Text = strLanguageline[1]; miEpiRemNothing.Text = strLanguageline[1]; miChannelDoNothing.Text = strLanguageline[1]; break;
                         case "duplicates": tabDuplicates.Text = strLanguageline[1]; break;
                         case "duration": colAltDuration.Text = strLanguageline[1]; colBloDuration.Text = strLanguageline[1]; colConfDuration.Text = strLanguageline[1]; colDupDuration.Text = strLanguageline[1]; colLibDuration.Text = strLanguageline[1]; colRecentDuration.Text = strLanguageline[1]; colRejDuration.Text = strLanguageline[1]; colRecDuration.Text = strLanguageline[1]; colUpDuration.Text = strLanguageline[1]; break;
