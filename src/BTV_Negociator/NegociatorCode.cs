@@ -85,6 +85,9 @@ namespace BTV_Negociator
 						break;
 
                     case "Rejected":
+                        // A refill from RejectedBag gets the helpers the last fill coloured; the
+                        // lists below are drawn uncoloured, and real conflicts coloured again.
+                        confHelper["Color"] = "";
                         if (confHelper["RejectionEnum"] == "BlockedByUser") 
                         {
                             Utils.lvTextBase(confHelper, iConflict, BlockedListView, cbShowEpisodeNumber.Checked);

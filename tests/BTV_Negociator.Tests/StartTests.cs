@@ -57,6 +57,10 @@ namespace BTV_Negociator.Tests
                 // A ticked Filters box hides its reason in All rejected.
                 Program.Get<CheckBox>(form, "cbRecRecently").Checked = true;
                 Assert.DoesNotContain("Recorded recently", Program.Column(form, "RejectedListView", 4));
+                // The conflict row keeps its reason, duration and colour when the list is filled again.
+                ListViewItem conflictRow = Program.Get<ListView>(form, "RejectedListView").FindItemWithText("Conflict(s)", true, 0);
+                Assert.Equal(" 90 min.", conflictRow.SubItems[5].Text);
+                Assert.Equal(conflictRow.ListView.ForeColor, conflictRow.ForeColor);
                 form.Close();
             });
         }
