@@ -340,6 +340,7 @@ namespace BTV_Negociator
 				Settings.Default.HostName = objPara.HostName;
 				Settings.Default.AutoLaunch = objPara.AutoLaunch;
 				Settings.Default.LaunchMinimized = objPara.LaunchMin;
+				Settings.Default.MaxSearch = objPara.MaxSearch.ToString();
 				Settings.Default.LaunchDelay = objPara.LaunchDelay.ToString();
 				Settings.Default.Location = this.Location;
 				Settings.Default.Size = this.Size;

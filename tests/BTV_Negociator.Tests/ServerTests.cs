@@ -76,12 +76,13 @@ namespace BTV_Negociator.Tests
             {
                 Negociator form = Program.Start("wrong");
                 string folder = Program.Get<Melmetec.Classes.ClassParameters>(form, "objPara").Path;
-                File.WriteAllText(folder + "BTV-Negociator.ini", "HostName=localhost\r\nPort=8129\r\nPassword=secret\r\nLanguage=English\r\nLaunchDelay=0\r\n");
+                File.WriteAllText(folder + "BTV-Negociator.ini", "HostName=localhost\r\nPort=8129\r\nPassword=secret\r\nLanguage=English\r\nMaxSearch=25\r\nLaunchDelay=0\r\n");
                 File.WriteAllText(folder + "BTV-Negociator.ctl", "expertmode=true\r\nshowepnumber=true\r\n");
                 form = Program.Restart(form);
                 Assert.True(Program.Get<CheckBox>(form, "cbExpertMode").Checked);
                 Assert.True(Program.Get<CheckBox>(form, "cbShowEpisodeNumber").Checked);
                 Assert.Equal(4, Program.Column(form, "RecordingsListView", 0).Length);
+                Assert.Equal("25", Program.Setting("MaxSearch"));
                 Assert.True(File.Exists(folder + "BTV-Negociator.ini.bak") && File.Exists(folder + "BTV-Negociator.ctl.bak"));
                 Assert.False(File.Exists(folder + "BTV-Negociator.ini") || File.Exists(folder + "BTV-Negociator.ctl"));
                 form.Close();
